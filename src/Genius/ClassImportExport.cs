@@ -1,0 +1,12 @@
+namespace Genius
+{
+    class ClassImportExport
+    {
+        public static void importProject(string importPath, string exportPath)
+        {
+            // The zip archive at importPath is unpacked into the folder at exportPath.
+            ClassZIP _instance = new ClassZIP();
+            _instance.ExtractTo(importPath, exportPath);
+        }
+    }
+}

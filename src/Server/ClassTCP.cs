@@ -1,0 +1,9 @@
+namespace Server
+{
+    /// <summary>
+    /// Empty class; it declares no members.
+    /// </summary>
+    class ClassTCP
+    {
+    }
+}

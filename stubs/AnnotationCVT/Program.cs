@@ -113,6 +113,7 @@ namespace AnnotationCVT
             this.ShowInTaskbar = false;
             this.TopMost = true;
             this.DoubleBuffered = true;
+            this.ResizeRedraw = true;
             this.setBounds(a.Skip(8).ToArray());
 
             Button save = new Button { Text = "Save", Dock = DockStyle.Top, Height = 26, Enabled = this.genDir != null };

@@ -12,7 +12,7 @@ namespace Genius
 {
     public partial class FormMain : Form
     {
-        public static Genius.TCP.OLD_ClassTCPSocketClient tcpSocket;
+        internal static Genius.TCP.ClassTCPGeniusClient tcpSocket;
         /// <summary>
         /// Workflow is a struct, so the loops below change entries through _workflow[i] directly.
         /// Copying an entry to a local first would change only the copy.

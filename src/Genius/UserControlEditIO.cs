@@ -1,4 +1,4 @@
-using ClassProject;
+using static Genius.ClassProject;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

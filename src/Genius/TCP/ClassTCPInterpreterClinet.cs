@@ -127,13 +127,13 @@ namespace Genius.TCP
                     switch (classTCPStructureJSON.Type)
                     {
 
-                        case JSON_TransferTypeServerMsg.Genius_Server_PCinfos:
+                        case ClassTCPPacketTypeJSON.PacketTypeJSON.Response_PC:
                             {
                                 _ProcessCientJSON_PCinfo(classTCPStructureJSON);
                             }
                                 break;
 
-                        case JSON_TransferTypeServerMsg.Genius_Server_Action_SingleIO:
+                        case ClassTCPPacketTypeJSON.PacketTypeJSON.Response_IO_Single:
                             {
                                 _ProcessCientJSON_IOSingle(classTCPStructureJSON);
                             }

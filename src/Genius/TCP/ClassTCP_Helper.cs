@@ -138,7 +138,8 @@ namespace Genius.TCP
                 {
                     ClassTCPPacketFile ftPacket = new ClassTCPPacketFile
                     {
-                        FileName = filename
+                        FileName = filename,
+                        FilePath = Msg_FileName
                     };
                     packet.Data = ftPacket.Serialize(this.SerializeFile);
                 }

@@ -361,6 +361,7 @@ namespace Genius
             this.Controls.Add(this.GB_interface_camera);
             this.Name = "UserControlEditCamera";
             this.Size = new System.Drawing.Size(824, 691);
+            this.HandleDestroyed += new System.EventHandler(this.onDestroy);
             this.GB_interface_camera.ResumeLayout(false);
             this.GB_interface_camera.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DGV_startParams)).EndInit();

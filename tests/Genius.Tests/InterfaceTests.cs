@@ -1,0 +1,250 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Genius.TCP;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Genius.Tests
+{
+    /// <summary>
+    /// The Interfaces step as the user drives it: FormMain shown with a project open, its client
+    /// connected to a LoopbackServer that answers like the robot PC.
+    /// </summary>
+    [Collection("program")]
+    public class InterfaceTests : IDisposable
+    {
+        private readonly LoopbackServer server = new LoopbackServer();
+        private readonly List<ClassTCPStructureJSON> requests = new List<ClassTCPStructureJSON>();
+        private readonly string workDir = Path.Combine(Path.GetTempPath(), "genius_if_" + Guid.NewGuid().ToString("N"));
+        private readonly FormMain form = new FormMain();
+
+        public InterfaceTests()
+        {
+            server.Reply = (type, msg) => answer(msg);
+            Properties.Settings.Default.ip = "127.0.0.1";
+            Properties.Settings.Default.port = server.Port;
+            Properties.Settings.Default.working_dir = workDir;
+            Properties.Settings.Default.annotation_dir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/AnnotationCVT/bin/Debug/net48"));
+            Properties.Settings.Default.annotation_filename = "AnnotationCVT.exe";
+            form.Show();
+            waitFor(() => ClassWorkflowManagement.Instance.TCPGeniusClient_isConnected());
+            FormMain.projectName = "P";
+            FormMain.project = new ClassProject(workDir + "/projects/");
+            FormMain.project.loadProject("P");
+            field<Button>(form, "BTN_mainMenu_interfaces").Enabled = true;
+            field<Button>(form, "BTN_mainMenu_interfaces").PerformClick();
+        }
+
+        public void Dispose()
+        {
+            ClassAnnotationManager.getInstance().stopDeviceView();
+            form.Dispose();
+            server.Dispose();
+        }
+
+        // Answers each request the way the robot PC does, and records it.
+        private ClassTCPStructureJSON answer(byte[] msg)
+        {
+            ClassTCPStructureJSON request = JsonConvert.DeserializeObject<ClassTCPStructureJSON>(Encoding.ASCII.GetString(msg, 10, BitConverter.ToInt32(msg, 6)));
+            lock (requests)
+                requests.Add(request);
+            ClassTCPStructureJSON_TF_Devices devices = new ClassTCPStructureJSON_TF_Devices();
+            ClassTCPStructureJSON reply = new ClassTCPStructureJSON { TranferIDStructure = request.TranferIDStructure, Type = ClassTCPPacketTypeJSON.PacketTypeJSON.Response_Device_Params, SimpleStatus = true, TranferJSONObj = devices };
+            switch (request.Type)
+            {
+                case ClassTCPPacketTypeJSON.PacketTypeJSON.CommandServer when request.ServerCommand == ClassTCPPacketTypeServerCommands.ServerCommands.GetIOs:
+                    reply.Type = ClassTCPPacketTypeJSON.PacketTypeJSON.Response_IO;
+                    reply.TranferJSONObj = new ClassTCPStructureJSON_TF_IOs { IONames = { "Timer", "DigitalOut" } };
+                    break;
+                case ClassTCPPacketTypeJSON.PacketTypeJSON.CommandServer:
+                    devices.DeviceTypes = new[] { "UVC" };
+                    break;
+                case ClassTCPPacketTypeJSON.PacketTypeJSON.IOSingle:
+                    reply.Type = ClassTCPPacketTypeJSON.PacketTypeJSON.Response_IO_Single;
+                    reply.TranferJSONObj = new ClassTCPStructureJSON_TF_IOSinlge { IOName = "Timer", ParameterAsStr = new Dictionary<string, string> { { "Interval", "int" } } };
+                    break;
+                case ClassTCPPacketTypeJSON.PacketTypeJSON.Devices:
+                    devices.DevicesConnected = new[] { "cam0" };
+                    break;
+                default:
+                    devices.ListDevicePara.Add(new ClassTCPStructureJSON_TF_DevicesParameter { ParaName = "Exposure", ParaType = "int", ParaValue = "10" });
+                    devices.DeviceParameterSetOK = devices.StreamInitAndStartOK = devices.StreamStopAndDestroyOK = true;
+                    break;
+            }
+            return reply;
+        }
+
+        private ClassTCPStructureJSON lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON type)
+        {
+            lock (requests)
+                return requests.LastOrDefault(r => r.Type == type);
+        }
+
+        private static T field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void waitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 400 && !condition(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(25);
+            }
+            Assert.True(condition());
+        }
+
+        private T mainView<T>() where T : Control
+        {
+            return field<Panel>(form, "PNL_mainView").Controls.OfType<T>().FirstOrDefault();
+        }
+
+        private Button subMenuButton(string text)
+        {
+            return field<Panel>(form, "PNL_barLeftSubMenu").Controls.OfType<Button>().FirstOrDefault(b => b.Text == text);
+        }
+
+        private void addInterface()
+        {
+            UserControlInterface page = mainView<UserControlInterface>();
+            ComboBox types = field<ComboBox>(page, "CB_IOTypes");
+            waitFor(() => types.Items.Count == 2);
+            types.SelectedItem = "Timer";
+            waitFor(() => field<DataGridView>(page, "DGV_IOParams").Rows.Count == 1);
+            field<Button>(page, "BTN_addIO").PerformClick();
+        }
+
+        private void addCamera()
+        {
+            UserControlInterface page = mainView<UserControlInterface>();
+            ComboBox deviceTypes = field<ComboBox>(page, "CB_interfacePage_deviceType");
+            waitFor(() => deviceTypes.Items.Contains("UVC"));
+            deviceTypes.SelectedItem = "UVC";
+            ComboBox devices = field<ComboBox>(page, "CB_cameraPage_devices");
+            waitFor(() => devices.Items.Count == 1);
+            devices.SelectedIndex = 0;
+            field<TextBox>(page, "TB_cameraPage_modelName").Text = "Cam";
+            field<Button>(page, "BTN_interfacePage_addCamera").PerformClick();
+            waitFor(() => mainView<UserControlEditCamera>() != null);
+        }
+
+        [Fact]
+        public void AddInterfaceSavesItsXmlAndOpensIt()
+        {
+            addInterface();
+
+            XElement xml = XElement.Load(workDir + "/projects/P/interfaces/interface/Timer/Genius_interface.xml");
+            Assert.Equal("Timer", xml.Element("interface").Element("interface_type").Value);
+            Assert.Equal("1000", xml.Descendants("interface_parameter_0_value").Single().Value);
+            Assert.NotNull(subMenuButton("Timer"));
+            Assert.NotNull(mainView<UserControlEditIO>());
+        }
+
+        [Fact]
+        public void EditedInterfaceValueIsSaved()
+        {
+            addInterface();
+            UserControlEditIO edit = mainView<UserControlEditIO>();
+            field<DataGridView>(edit, "DGV_IOParameters")[1, 0].Value = "250";
+            field<Button>(edit, "BTN_updateIO").PerformClick();
+
+            Assert.Equal("250", XElement.Load(workDir + "/projects/P/interfaces/interface/Timer/Genius_interface.xml").Descendants("interface_parameter_0_value").Single().Value);
+        }
+
+        [Fact]
+        public void AddCameraSavesStartParametersFromServer()
+        {
+            addCamera();
+
+            XElement xml = XElement.Load(workDir + "/projects/P/interfaces/camera/Cam/Genius_camera.xml");
+            Assert.Equal("cam0", xml.Element("camera").Element("device").Value);
+            Assert.Equal("Exposure", xml.Descendants("start_parameter_0_name").Single().Value);
+            Assert.Equal("cam0", lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterStartGet).TranferJSONObj is JObject o ? (string)o["DeviceConnected"] : null);
+        }
+
+        [Fact]
+        public void CameraViewStartsProgramAndStreamAndStopEndsBoth()
+        {
+            addCamera();
+            UserControlEditCamera edit = mainView<UserControlEditCamera>();
+            field<Button>(edit, "BTN_openAnnotation").PerformClick();
+            Process view = field<Process>(ClassAnnotationManager.getInstance(), "deviceView");
+            Assert.NotNull(view);
+            waitFor(() => lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterSet) != null);
+            JObject stream = (JObject)lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.StreamInitAndStart).TranferJSONObj;
+            Assert.Equal(5000, (int)stream["Port"]);
+            Assert.Equal("Exposure", (string)field<DataGridView>(edit, "DGV_cameraParams")[0, 0].Value);
+
+            field<Button>(edit, "BTN_stopStreaming").PerformClick();
+            Assert.True(view.HasExited);
+            waitFor(() => lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.StreamStopAndDestroy) != null);
+        }
+
+        [Fact]
+        public void UpdatedRuntimeParametersAreSavedAndSent()
+        {
+            addCamera();
+            UserControlEditCamera edit = mainView<UserControlEditCamera>();
+            field<Button>(edit, "BTN_openAnnotation").PerformClick();
+            DataGridView grid = field<DataGridView>(edit, "DGV_cameraParams");
+            waitFor(() => lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterSet) != null);
+            lock (requests)
+                requests.Clear();
+            grid[1, 0].Value = "20";
+            field<Button>(edit, "BTN_updateParams").PerformClick();
+
+            Assert.Equal("20", XElement.Load(workDir + "/projects/P/interfaces/camera/Cam/Genius_camera.xml").Descendants("parameter_0_value").Single().Value);
+            waitFor(() => lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterSet) != null);
+            Assert.Equal("20", (string)((JObject)lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterSet).TranferJSONObj)["ListDevicePara"][0]["ParaValue"]);
+        }
+
+        [Fact]
+        public void DeleteFromMenuRemovesInterface()
+        {
+            addInterface();
+            subMenuButton("Timer").ContextMenuStrip.Items[0].PerformClick();
+
+            Assert.False(Directory.Exists(workDir + "/projects/P/interfaces/interface/Timer"));
+            Assert.Empty(FormMain.project.interfaces);
+            Assert.Null(subMenuButton("Timer"));
+        }
+
+        [Fact]
+        public void InterfaceAndCameraXmlLoadBack()
+        {
+            ClassProject project = FormMain.project;
+            project.createInterface("Out", "DigitalOut", new List<ClassProject.InterfaceParameter> { new ClassProject.InterfaceParameter { name = "Pin", type = "int", value = "3" } });
+            project.createCamera("UVC", "cam0", "Cam", new List<ClassTCPStructureJSON_TF_DevicesParameter> { new ClassTCPStructureJSON_TF_DevicesParameter { ParaName = "Width", ParaType = "int", ParaValue = "640" } },
+                new List<ClassTCPStructureJSON_TF_DevicesParameter> { new ClassTCPStructureJSON_TF_DevicesParameter { ParaName = "Exposure", ParaType = "None", ParaValue = "10" } });
+            project.saveProject();
+
+            ClassProject loaded = new ClassProject(workDir + "/projects/");
+            Assert.True(loaded.loadProject("P"));
+            Assert.Equal(new[] { "Out", "DigitalOut", "Pin", "int", "3" }, new[] { loaded.interfaces[0].deviceName, loaded.interfaces[0].outputType, loaded.interfaces[0].parameters[0].name, loaded.interfaces[0].parameters[0].type, loaded.interfaces[0].parameters[0].value });
+            ClassProject.CameraDevice cam = loaded.cameras[0];
+            Assert.Equal(new[] { "UVC", "cam0", "Cam", "Width", "int", "640", "Exposure", "None", "10" }, new[] { cam.deviceType, cam.device, cam.deviceName,
+                cam.cameraParamsStartTCP[0].ParaName, cam.cameraParamsStartTCP[0].ParaType, cam.cameraParamsStartTCP[0].ParaValue, cam.cameraParamsTCP[0].ParaName, cam.cameraParamsTCP[0].ParaType, cam.cameraParamsTCP[0].ParaValue });
+        }
+
+        [Fact]
+        public void AnnotationCallsFailWithoutProgram()
+        {
+            ClassAnnotationManager manager = ClassAnnotationManager.getInstance();
+            manager.setAnnotationExec("missing.exe");
+
+            Assert.False(manager.projectUpdate("P", true));
+            Assert.False(manager.startDeviceView("P", "Stream", "51;51;51", "#FFFFFF", field<Panel>(form, "PNL_mainView")));
+            manager.stopDeviceView();
+        }
+    }
+}

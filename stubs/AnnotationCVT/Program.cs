@@ -92,6 +92,8 @@ namespace AnnotationCVT
     {
         private readonly string project;
         private readonly string genDir;
+        private readonly string streamIp;
+        private readonly string streamPort;
         private readonly Label status = new Label();
         private readonly List<RectangleF> marks = new List<RectangleF>();
         private UdpClient udp;
@@ -124,14 +126,22 @@ namespace AnnotationCVT
             this.Controls.Add(save);
             this.Controls.Add(this.status);
 
+            this.streamIp = a[6];
+            this.streamPort = a[7];
+        }
+
+        // Listening and reading standard input start once the window exists, since both post to it.
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
             try
             {
-                this.udp = new UdpClient(new IPEndPoint(IPAddress.Parse(a[6]), int.Parse(a[7])));
+                this.udp = new UdpClient(new IPEndPoint(IPAddress.Parse(this.streamIp), int.Parse(this.streamPort)));
                 new Thread(this.receive) { IsBackground = true }.Start();
             }
             catch (Exception ex)
             {
-                this.status.Text = "cannot listen on " + a[6] + ":" + a[7] + ": " + ex.Message;
+                this.status.Text = "cannot listen on " + this.streamIp + ":" + this.streamPort + ": " + ex.Message;
             }
             new Thread(this.readInput) { IsBackground = true }.Start();
         }

@@ -33,7 +33,7 @@ namespace Genius.Tests
             Properties.Settings.Default.ip = "127.0.0.1";
             Properties.Settings.Default.port = server.Port;
             Properties.Settings.Default.working_dir = workDir;
-            Properties.Settings.Default.annotation_dir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/AnnotationCVT/bin/Debug/net48"));
+            Properties.Settings.Default.annotation_dir = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(InterfaceTests).Assembly.Location), "../../../../../stubs/AnnotationCVT/bin/Debug/net48"));
             Properties.Settings.Default.annotation_filename = "AnnotationCVT.exe";
             form.Show();
             waitFor(() => ClassWorkflowManagement.Instance.TCPGeniusClient_isConnected());
@@ -49,6 +49,7 @@ namespace Genius.Tests
             ClassAnnotationManager.getInstance().stopDeviceView();
             form.Dispose();
             server.Dispose();
+            Directory.Delete(workDir, true);
         }
 
         // Answers each request the way the robot PC does, and records it.
@@ -178,15 +179,14 @@ namespace Genius.Tests
             addCamera();
             UserControlEditCamera edit = mainView<UserControlEditCamera>();
             field<Button>(edit, "BTN_openAnnotation").PerformClick();
-            Process view = field<Process>(ClassAnnotationManager.getInstance(), "deviceView");
-            Assert.NotNull(view);
+            int view = field<Process>(ClassAnnotationManager.getInstance(), "deviceView").Id;
             waitFor(() => lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterSet) != null);
             JObject stream = (JObject)lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.StreamInitAndStart).TranferJSONObj;
             Assert.Equal(5000, (int)stream["Port"]);
             Assert.Equal("Exposure", (string)field<DataGridView>(edit, "DGV_cameraParams")[0, 0].Value);
 
             field<Button>(edit, "BTN_stopStreaming").PerformClick();
-            Assert.True(view.HasExited);
+            Assert.Throws<ArgumentException>(() => Process.GetProcessById(view));
             waitFor(() => lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.StreamStopAndDestroy) != null);
         }
 

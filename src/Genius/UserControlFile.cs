@@ -278,7 +278,7 @@ namespace Genius
                             menuItem3.Click += BTN_files_addFiles_Click;
 
                             // Every folder except the project root gets a delete entry.
-                            if (_projectFolder != e.Node.Name)
+                            if (new DirectoryInfo(_projectFolder).FullName != e.Node.Name)
                             {
                                 MenuItem menuItem4 = new MenuItem("Delet Folder: " + e.Node.Text);
                                 menuItem4.Tag = e.Node.Text;

@@ -221,7 +221,8 @@ namespace Genius
             // the service answers. From here every control change goes through Invoke.
             new Thread(delegate ()
             {
-
+              try
+              {
                 luaFunctions = ClassWorkflowManagement.Instance.GetLUAFunctions();
               
                 if(luaFunctions != null)
@@ -373,7 +374,11 @@ namespace Genius
                 {
                     generateEventScript();
                 }
-
+              }
+              catch (Exception ex)
+              {
+                ClassWorkflowManagement.Instance.CallDialogErrorOK("Exception: UserControlScript.UserControlScript_Load | " + ex);
+              }
             }).Start();
         }
 

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FastColoredTextBoxNS;
+using Genius;
+using Genius.TCP;
+using Xunit;
+
+namespace Genius.Tests
+{
+    [Collection("program")]
+    public class ScriptTests
+    {
+        private static ClassProject NewProject()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "genius_script_" + Guid.NewGuid().ToString("N")) + "/";
+            ClassProject project = new ClassProject(dir);
+            project.loadProject("p");
+            Directory.CreateDirectory(dir + "p/interfaces/camera/cam");
+            Directory.CreateDirectory(dir + "p/interfaces/interface/plc");
+            project.cameras.Add(new ClassProject.CameraDevice { deviceType = "UVC", device = "video0", deviceName = "cam", cameraParamsStartTCP = new List<ClassTCPStructureJSON_TF_DevicesParameter>(), cameraParamsTCP = new List<ClassTCPStructureJSON_TF_DevicesParameter>() });
+            project.interfaces.Add(new ClassProject.Interface { outputType = "Modbus", deviceName = "plc", parameters = new List<ClassProject.InterfaceParameter>() });
+            return project;
+        }
+
+        [Fact]
+        public void ScriptStepWritesTheFourParts()
+        {
+            FormMain.project = NewProject();
+            using (LoopbackServer server = new LoopbackServer())
+            using (FormMain main = new FormMain())
+            {
+                Properties.Settings.Default.working_dir = FormMain.project.projectDir;
+                Properties.Settings.Default.ip = "127.0.0.1";
+                Properties.Settings.Default.port = server.Port;
+                Properties.Settings.Default.workfManag_Timeout_milisec = 300;
+                main.Show();
+                EditorTests.Call(main, "BTN_mainMenu_script_Click", EditorTests.Field<Button>(main, "BTN_mainMenu_script"), EventArgs.Empty);
+                // Lets the pages' load threads (the server gives no functions) finish on this form.
+                Control page = EditorTests.Field<Panel>(main, "PNL_mainView").Controls[0];
+                EditorTests.PumpUntil(() => EditorTests.Field<TreeView>(page, "TV_syntax").Nodes.Count > 0);
+                EditorTests.PumpUntil(() => false, 20);
+            }
+
+            string scripts = FormMain.project.projectDir + "p/scripts/";
+            Assert.Contains("\tOpdra:deviceInit(\"UVC\", \"video0\")", File.ReadAllText(scripts + "opdra_init.osf"));
+            Assert.Contains("Opdra:IOAdd(\"Modbus\", \"plc\", )", File.ReadAllText(scripts + "opdra_init.osf"));
+            Assert.StartsWith("function opdra_trigger(", File.ReadAllText(scripts + "opdra_trigger.osf"));
+            Assert.StartsWith("function opdra_destroy()", File.ReadAllText(scripts + "opdra_destroy.osf"));
+            Assert.StartsWith("function opdra_event()", File.ReadAllText(scripts + "opdra_event.osf"));
+        }
+
+        [Fact]
+        public void AddFunctionInsertsTheTypedCallAtTheCaret()
+        {
+            FormMain.project = NewProject();
+            using (LoopbackServer server = new LoopbackServer())
+            using (Form form = new Form())
+            {
+                ClassTCPStructureJSON_TF_LUAFunctions functions = new ClassTCPStructureJSON_TF_LUAFunctions();
+                functions.ListScriptMethods.Add(new ScriptMethod { methodName = "deviceSetParams", description = "Sets parameters", parameters = new Dictionary<string, string> { { "name", "string" }, { "value", "int" } } });
+                server.Reply = (type, msg) => new ClassTCPStructureJSON
+                {
+                    Type = ClassTCPPacketTypeJSON.PacketTypeJSON.Response_LUA_Functions,
+                    TranferIDStructure = new ClassTCP_Helper().ProcessJSON(msg).TranferIDStructure,
+                    TranferJSONObj = functions
+                };
+                server.ConnectProgram();
+                UserControlScript page = new UserControlScript { scriptPart = "Init" };
+                form.Controls.Add(page);
+                form.Show();
+                TreeView tree = EditorTests.Field<TreeView>(page, "TV_luaFunctions");
+                FastColoredTextBox tb = EditorTests.Field<FastColoredTextBox>(page, "TB_scriptPage_script");
+                EditorTests.PumpUntil(() => tree.Nodes.Count > 0 && tb.Text.StartsWith("function"));
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                tb.SelectionStart = tb.Text.IndexOf("\tOpdra:deviceOpen");
+                EditorTests.AnswerDialog(f => f is FormAddScriptFunction, f =>
+                {
+                    TextBox[] boxes = f.Controls.OfType<TextBox>().ToArray();
+                    boxes[0].Text = "\"gain\"";
+                    boxes[1].Text = "5";
+                    f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                });
+                EditorTests.Call(page, "cmsOnClickAddFunction", null, EventArgs.Empty);
+
+                Assert.Contains("Opdra:deviceSetParams(\"gain\", 5)\tOpdra:deviceOpen()", tb.Text);
+                Assert.Equal(tb.Text, FormMain.project.initScript);
+            }
+        }
+    }
+}

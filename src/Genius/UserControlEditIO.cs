@@ -1,4 +1,3 @@
-using ClassProject;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -56,9 +56,9 @@ namespace Genius
                 var counter = 0;
                 foreach (var name in tmpProjects)
                 {
-                    // Everything after the first '/' is kept, so "C:\work\projects/demo" becomes
-                    // "demo". This holds only while working_dir itself contains no '/'.
-                    int posistion = name.IndexOf('/');
+                    // Everything after the last '/' is kept, so "C:\work\projects/demo" becomes
+                    // "demo".
+                    int posistion = name.LastIndexOf('/');
                     tmpProjects[counter] = name.Substring(posistion + 1);
                     counter++;
                 }
@@ -116,7 +116,7 @@ namespace Genius
                     var counter = 0;
                     foreach (var name in tmpProjects)
                     {
-                        int posistion = name.IndexOf('/');
+                        int posistion = name.LastIndexOf('/');
                         tmpProjects[counter] = name.Substring(posistion + 1);
                         counter++;
                     }
@@ -265,7 +265,7 @@ namespace Genius
                         var counter = 0;
                         foreach (var name in tmpProjects)
                         {
-                            int posistion = name.IndexOf('/');
+                            int posistion = name.LastIndexOf('/');
                             tmpProjects[counter] = name.Substring(posistion + 1);
                             counter++;
                         }

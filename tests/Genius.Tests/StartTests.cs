@@ -1,0 +1,283 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Genius;
+using Genius.Properties;
+using Xunit;
+
+namespace Genius.Tests
+{
+    /// <summary>
+    /// The main window and the project jobs of its welcome page, clicked as a user would. Dialogs
+    /// are answered by a timer: a message box by its button text, a file or folder dialog by a path.
+    /// </summary>
+    public class StartTests : IDisposable
+    {
+        private readonly string _workingDir = Path.Combine(Path.GetTempPath(), "genius-start-" + Guid.NewGuid().ToString("N"));
+        private FormMain _form;
+
+        public StartTests()
+        {
+            Directory.CreateDirectory(_workingDir);
+            Settings.Default.working_dir = _workingDir;
+            FormMain.project = null;
+            FormMain.projectName = "";
+        }
+
+        public void Dispose()
+        {
+            if (_form != null && !_form.IsDisposed)
+            {
+                Answer("No");
+                _form.Close();
+            }
+            FormMain.project = null;
+            FormMain.projectName = "";
+            Directory.Delete(_workingDir, true);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private FormMain Start()
+        {
+            _form = new FormMain();
+            _form.Show();
+            Application.DoEvents();
+            return _form;
+        }
+
+        private Control MainView()
+        {
+            return Field<Panel>(_form, "PNL_mainView").Controls[0];
+        }
+
+        private UserControlWelcomePage Welcome()
+        {
+            return (UserControlWelcomePage)MainView();
+        }
+
+        private void Click(object owner, string name)
+        {
+            object c = owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            if (c is ToolStripItem)
+            {
+                ((ToolStripItem)c).PerformClick();
+            }
+            else
+            {
+                ((Button)c).PerformClick();
+            }
+            Application.DoEvents();
+        }
+
+        private string[] Listed()
+        {
+            return Field<ComboBox>(Welcome(), "CB_welcome_loadProject").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+        }
+
+        private void CreateProject(string name)
+        {
+            Field<TextBox>(Welcome(), "TB_welcome_projectName").Text = name;
+            Click(Welcome(), "BTN_welcome_createProject");
+        }
+
+        private void Select(string name)
+        {
+            Field<ComboBox>(Welcome(), "CB_welcome_loadProject").SelectedItem = name;
+        }
+
+        /// <summary>Answers the next modal dialogs in turn.</summary>
+        private static void Answer(params string[] answers)
+        {
+            var queue = new Queue<string>(answers);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                if (queue.Count == 0)
+                {
+                    timer.Stop();
+                    return;
+                }
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                    {
+                        string text = queue.Dequeue();
+                        f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
+                        return;
+                    }
+                    FieldInfo owner = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (owner != null && f.Visible)
+                    {
+                        object dialog = owner.GetValue(f);
+                        if (dialog is FileDialog)
+                        {
+                            ((FileDialog)dialog).FileName = queue.Dequeue();
+                        }
+                        else
+                        {
+                            ((FolderBrowserDialog)dialog).SelectedPath = queue.Dequeue();
+                        }
+                        f.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        private string Projects(string name = "")
+        {
+            return Path.Combine(_workingDir, "projects", name);
+        }
+
+        [Fact]
+        public void Start_ShowsWelcomePageVersionAndFolders()
+        {
+            Start();
+
+            Assert.IsType<UserControlWelcomePage>(MainView());
+            Assert.Equal("V 1.0.0.0", Field<ToolStripTextBox>(_form, "toolStripTextBoxVersion").Text);
+            Assert.False(Field<Button>(_form, "BTN_mainMenu_roi").Enabled);
+            Assert.True(Directory.Exists(Path.Combine(_workingDir, "import")));
+            Assert.True(Directory.Exists(Path.Combine(_workingDir, "licence")));
+        }
+
+        [Fact]
+        public void CreateProject_MakesFoldersEnablesMenusAndShowsHelp()
+        {
+            Start();
+            CreateProject("line 3");
+
+            Assert.Equal("line_3", FormMain.projectName);
+            Assert.True(Directory.Exists(Projects("line_3/scripts")));
+            Assert.True(Field<Button>(_form, "BTN_mainMenu_roi").Enabled);
+            Assert.IsType<UserControlHelpPictures>(MainView());
+        }
+
+        [Fact]
+        public void CreateProject_RejectsNameOutsideAllowedCharacters()
+        {
+            Start();
+            Answer("OK");
+            CreateProject("line/3");
+
+            Assert.Equal("", FormMain.projectName);
+            Assert.False(Directory.Exists(Projects()));
+        }
+
+        [Fact]
+        public void LoadProject_ListsFolderNamesAndOpensTheSelected()
+        {
+            Directory.CreateDirectory(Projects("alpha"));
+            Directory.CreateDirectory(Projects("beta"));
+            Start();
+            Assert.Equal(new[] { "alpha", "beta" }, Listed().OrderBy(n => n));
+
+            Select("beta");
+            Click(Welcome(), "BTN_welcome_continue");
+
+            Assert.Equal("beta", FormMain.project.projectName);
+            Assert.Equal(2, Directory.GetDirectories(Projects()).Length);
+            Assert.IsType<UserControlHelpPictures>(MainView());
+        }
+
+        [Fact]
+        public void DeleteProject_RemovesTheSelectedFolder()
+        {
+            Directory.CreateDirectory(Projects("alpha"));
+            Directory.CreateDirectory(Projects("beta"));
+            Start();
+            Select("beta");
+            Answer("Yes");
+            Click(Welcome(), "BTN_deleteProject");
+
+            Assert.False(Directory.Exists(Projects("beta")));
+            Assert.Equal(new[] { "alpha" }, Listed());
+        }
+
+        [Fact]
+        public void ImportProject_ExtractsTheZipAsProjectNamedAfterIt()
+        {
+            string zip = MakeZip("gamma");
+            Start();
+            Answer(zip, "OK");
+            Click(Welcome(), "BTN_import_Project");
+
+            Assert.True(File.Exists(Projects("gamma/Genius_Content.xml")));
+            Assert.Equal(new[] { "gamma" }, Listed());
+        }
+
+        [Fact]
+        public void Start_ImportsZipsFromTheImportFolder()
+        {
+            string zip = MakeZip("delta");
+            Directory.CreateDirectory(Path.Combine(_workingDir, "import"));
+            File.Move(zip, Path.Combine(_workingDir, "import", "delta.zip"));
+            Start();
+
+            Assert.True(File.Exists(Projects("delta/Genius_Content.xml")));
+            Assert.Equal(new[] { "delta" }, Listed());
+        }
+
+        [Fact]
+        public void ExportProject_WritesOpfZipToTheChosenFolder()
+        {
+            Start();
+            CreateProject("epsilon");
+            string target = Path.Combine(_workingDir, "out");
+            Directory.CreateDirectory(target);
+            Answer(target, "OK");
+            Click(_form, "exportProjectToolStripMenuItem");
+
+            using (ZipArchive zip = ZipFile.OpenRead(Path.Combine(target, "OPF_epsilon.zip")))
+            {
+                Assert.Contains(zip.Entries, en => en.FullName.StartsWith("scripts"));
+            }
+        }
+
+        [Fact]
+        public void ProjectButton_ClosesTheProjectAndShowsWelcomePage()
+        {
+            Start();
+            CreateProject("zeta");
+            Answer("Yes");
+            Click(_form, "BTN_mainMenu_Project");
+
+            Assert.Null(FormMain.project);
+            Assert.False(Field<Button>(_form, "BTN_mainMenu_roi").Enabled);
+            Assert.IsType<UserControlWelcomePage>(MainView());
+        }
+
+        [Fact]
+        public void Exit_SavesOnYesAndClosesTheWindow()
+        {
+            Start();
+            CreateProject("eta");
+            File.Delete(Projects("eta/Genius_Content.xml"));
+            Answer("Yes");
+            Click(_form, "exitToolStripMenuItem");
+
+            Assert.True(_form.IsDisposed);
+            Assert.True(File.Exists(Projects("eta/Genius_Content.xml")));
+            Assert.False(ClassWorkflowManagement.Instance.TCPGeniusClient_isConnected());
+        }
+
+        private string MakeZip(string name)
+        {
+            string source = Path.Combine(_workingDir, "src", name);
+            Directory.CreateDirectory(source);
+            File.WriteAllText(Path.Combine(source, "Genius_Content.xml"), "<root/>");
+            string zip = Path.Combine(_workingDir, name + ".zip");
+            ZipFile.CreateFromDirectory(source, zip);
+            return zip;
+        }
+    }
+}

@@ -1,3 +1,4 @@
+using static Genius.ClassProject;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

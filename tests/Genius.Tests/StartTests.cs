@@ -42,7 +42,12 @@ namespace Genius.Tests
 
         private static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         private FormMain Start()
@@ -93,44 +98,45 @@ namespace Genius.Tests
             Field<ComboBox>(Welcome(), "CB_welcome_loadProject").SelectedItem = name;
         }
 
-        /// <summary>Answers the next modal dialogs in turn.</summary>
+        private static readonly Queue<string> _answers = new Queue<string>();
+        private static Timer _answerTimer;
+
+        /// <summary>Answers the next modal dialogs in turn; drops answers not yet used.</summary>
         private static void Answer(params string[] answers)
         {
-            var queue = new Queue<string>(answers);
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            _answers.Clear();
+            answers.ToList().ForEach(_answers.Enqueue);
+            if (_answerTimer == null)
             {
-                if (queue.Count == 0)
-                {
-                    timer.Stop();
-                    return;
-                }
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
-                    {
-                        string text = queue.Dequeue();
-                        f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
-                        return;
-                    }
-                    FieldInfo owner = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (owner != null && f.Visible)
-                    {
-                        object dialog = owner.GetValue(f);
-                        if (dialog is FileDialog)
-                        {
-                            ((FileDialog)dialog).FileName = queue.Dequeue();
-                        }
-                        else
-                        {
-                            ((FolderBrowserDialog)dialog).SelectedPath = queue.Dequeue();
-                        }
-                        f.DialogResult = DialogResult.OK;
-                        return;
-                    }
-                }
-            };
-            timer.Start();
+                _answerTimer = new Timer { Interval = 100 };
+                _answerTimer.Tick += (s, e) => AnswerOpenDialog();
+                _answerTimer.Start();
+            }
+        }
+
+        private static void AnswerOpenDialog()
+        {
+            Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible && o.Modal);
+            if (f == null || _answers.Count == 0)
+            {
+                return;
+            }
+            FieldInfo owner = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (owner == null)
+            {
+                string text = _answers.Dequeue();
+                f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
+                return;
+            }
+            object dialog = owner.GetValue(f);
+            if (dialog is FileDialog)
+            {
+                Field<ComboBox>(dialog, "fileNameComboBox").Text = _answers.Dequeue();
+                Field<Button>(dialog, "openSaveButton").PerformClick();
+                return;
+            }
+            ((FolderBrowserDialog)dialog).SelectedPath = _answers.Dequeue();
+            f.DialogResult = DialogResult.OK;
         }
 
         private string Projects(string name = "")
@@ -154,10 +160,10 @@ namespace Genius.Tests
         public void CreateProject_MakesFoldersEnablesMenusAndShowsHelp()
         {
             Start();
-            CreateProject("line 3");
+            CreateProject("line-3");
 
-            Assert.Equal("line_3", FormMain.projectName);
-            Assert.True(Directory.Exists(Projects("line_3/scripts")));
+            Assert.Equal("line-3", FormMain.projectName);
+            Assert.True(Directory.Exists(Projects("line-3/scripts")));
             Assert.True(Field<Button>(_form, "BTN_mainMenu_roi").Enabled);
             Assert.IsType<UserControlHelpPictures>(MainView());
         }
@@ -167,7 +173,7 @@ namespace Genius.Tests
         {
             Start();
             Answer("OK");
-            CreateProject("line/3");
+            CreateProject("line 3");
 
             Assert.Equal("", FormMain.projectName);
             Assert.False(Directory.Exists(Projects()));

@@ -4,9 +4,11 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Genius;
 using Genius.Properties;
+using Genius.TCP;
 using Xunit;
 
 namespace Genius.Tests
@@ -15,8 +17,10 @@ namespace Genius.Tests
     /// The main window and the project jobs of its welcome page, clicked as a user would. Dialogs
     /// are answered by a timer: a message box by its button text, a file or folder dialog by a path.
     /// </summary>
+    [Collection("program")]
     public class StartTests : IDisposable
     {
+        private readonly LoopbackServer _server = new LoopbackServer();
         private readonly string _workingDir = Path.Combine(Path.GetTempPath(), "genius-start-" + Guid.NewGuid().ToString("N"));
         private FormMain _form;
 
@@ -24,6 +28,9 @@ namespace Genius.Tests
         {
             Directory.CreateDirectory(_workingDir);
             Settings.Default.working_dir = _workingDir;
+            Settings.Default.ip = "127.0.0.1";
+            Settings.Default.port = _server.Port;
+            Settings.Default.workfManag_Timeout_milisec = 300;
             FormMain.project = null;
             FormMain.projectName = "";
         }
@@ -37,6 +44,7 @@ namespace Genius.Tests
             }
             FormMain.project = null;
             FormMain.projectName = "";
+            _server.Dispose();
             Directory.Delete(_workingDir, true);
         }
 
@@ -99,7 +107,7 @@ namespace Genius.Tests
         }
 
         private static readonly Queue<string> _answers = new Queue<string>();
-        private static Timer _answerTimer;
+        private static System.Windows.Forms.Timer _answerTimer;
 
         /// <summary>Answers the next modal dialogs in turn; drops answers not yet used.</summary>
         private static void Answer(params string[] answers)
@@ -108,7 +116,7 @@ namespace Genius.Tests
             answers.ToList().ForEach(_answers.Enqueue);
             if (_answerTimer == null)
             {
-                _answerTimer = new Timer { Interval = 100 };
+                _answerTimer = new System.Windows.Forms.Timer { Interval = 100 };
                 _answerTimer.Tick += (s, e) => AnswerOpenDialog();
                 _answerTimer.Start();
             }
@@ -145,10 +153,17 @@ namespace Genius.Tests
         }
 
         [Fact]
-        public void Start_ShowsWelcomePageVersionAndFolders()
+        public void Start_ShowsWelcomePageVersionAndFoldersAndConnects()
         {
             Start();
+            ToolStripStatusLabel status = Field<ToolStripStatusLabel>(_form, "toolStripStatusLabelConnect");
+            for (int i = 0; i < 200 && status.Text != "Connected"; i++)
+            {
+                Thread.Sleep(25);
+                Application.DoEvents();
+            }
 
+            Assert.Equal("Connected", status.Text);
             Assert.IsType<UserControlWelcomePage>(MainView());
             Assert.Equal("V 1.0.0.0", Field<ToolStripTextBox>(_form, "toolStripTextBoxVersion").Text);
             Assert.False(Field<Button>(_form, "BTN_mainMenu_roi").Enabled);
@@ -263,9 +278,13 @@ namespace Genius.Tests
         }
 
         [Fact]
-        public void Exit_SavesOnYesAndClosesTheWindow()
+        public void Exit_StopsStreamSavesOnYesAndStopsClient()
         {
             Start();
+            for (int i = 0; i < 200 && !ClassWorkflowManagement.Instance.TCPGeniusClient_isConnected(); i++)
+            {
+                Thread.Sleep(25);
+            }
             CreateProject("eta");
             File.Delete(Projects("eta/Genius_Content.xml"));
             Answer("Yes");
@@ -273,6 +292,10 @@ namespace Genius.Tests
 
             Assert.True(_form.IsDisposed);
             Assert.True(File.Exists(Projects("eta/Genius_Content.xml")));
+            lock (_server.Received)
+            {
+                Assert.Contains(_server.Received, m => new ClassTCP_Helper().ProcessJSON(m).Type == ClassTCPPacketTypeJSON.PacketTypeJSON.StreamStopAndDestroy);
+            }
             Assert.False(ClassWorkflowManagement.Instance.TCPGeniusClient_isConnected());
         }
 

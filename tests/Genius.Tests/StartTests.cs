@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using Genius;
 using Genius.Properties;
 using Genius.TCP;
 using Xunit;

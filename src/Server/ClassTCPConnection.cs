@@ -359,6 +359,11 @@ namespace Server
 					{
 						int iRead = _sck.EndReceive(Result);
 						
+						if(iRead == 0)
+						{
+							// the remote side closed the connection
+							throw new SocketException((int)SocketError.ConnectionReset);
+						}
 						if(iRead > 0)
 						{
 							// get only valid data

@@ -159,10 +159,10 @@ namespace Genius
                 else
                 {
                     TCPGeniusClient_Init();
-                    // The recursion ends once Init has set the client. If Init throws before the
-                    // assignment, the field stays null and this calls itself again each time.
+                    // The recursion ends once Init has set the client. If Init failed before the
+                    // assignment, the field stays null and false is returned.
                     // TimeoutInMS is only passed along; start() does not receive it.
-                    return TCPGeniusClient_Start(TimeoutInMS);
+                    return _classTCPGeniusClient != null && TCPGeniusClient_Start(TimeoutInMS);
                 }
             }
             catch (Exception)

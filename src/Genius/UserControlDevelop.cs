@@ -153,7 +153,7 @@ namespace Genius
                     ClassWorkflowManagement.Instance.MakeZip(tmpPath);
                     // The upload expects the archive next to the folder, for example
                     // C:\w\projects\MO_test.zip.
-                    ClassWorkflowManagement.Instance.SendPacketStreamToServer(ClassTCPPacketType.PacketType.FileTransfer, tmpPath + @".zip");
+                    ClassWorkflowManagement.Instance.SendPacketStreamToServer(ClassTCPPacketType.PacketType.FileTransfer, tmpPath + @".zip", null);
                 }
                 else
                 {
@@ -227,7 +227,7 @@ namespace Genius
                 string tmpMSG = TB_uploadPage_adress.Text;
                 if (tmpMSG == null) tmpMSG = "test Msg";
 
-                ClassWorkflowManagement.Instance.SendPacketStreamToServer(ClassTCPPacketType.PacketType.JSON, tmpMSG);
+                ClassWorkflowManagement.Instance.SendPacketStreamToServer(ClassTCPPacketType.PacketType.JSON, tmpMSG, null);
 
             }
             catch (Exception ex)
@@ -340,7 +340,7 @@ namespace Genius
                                        + @"\server\" + tmpConfigFilename;
                 if( ClassServerSettingsManager.Instance.LoadSettingsServerBy(tmpConfigPath))
                 {
-                    string tmpHC = Server.ClassServerSettings.Instance.ConfVersion;
+                    string tmpHC = Server.ClassServerSettings.Instance.ConfVersion.ToString();
                 }
                 ClassWorkflowManagement.Instance.CallDialogInformationOK("Wait Point");
             }

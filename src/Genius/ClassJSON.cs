@@ -1,4 +1,9 @@
+using System;
+using System.Net.Http;
+using System.Text;
 using System.Threading.Tasks;
+using Genius.JSON;
+using Newtonsoft.Json;
 
 namespace Genius
 {
@@ -26,10 +31,31 @@ namespace Genius
         {
         }
 
-        // PLACEHOLDER (lead): the settings helper fills SendToUrl.
-        public Task<bool> SendToUrl(string Name, string Company, string Licence, string Url)
+        /// <summary>
+        /// Posts the activation request (name, company, licence key) as JSON to Url, keeps the
+        /// reply in ClassWorkflowManagement.Instance.classJSONResult and returns true only when
+        /// the server granted the licence. Any failure returns false.
+        /// </summary>
+        public async Task<bool> SendToUrl(string Name, string Company, string Licence, string Url)
         {
-            return Task.FromResult(false);
+            try
+            {
+                string request = JsonConvert.SerializeObject(new { name = Name, company = Company, licence = Licence });
+                using (HttpClient httpClient = new HttpClient())
+                using (HttpResponseMessage response = await httpClient.PostAsync(Url,
+                           new StringContent(request, Encoding.UTF8, "application/json")))
+                {
+                    ClassJSONResult result = JsonConvert.DeserializeObject<ClassJSONResult>(
+                        await response.Content.ReadAsStringAsync());
+                    ClassWorkflowManagement.Instance.classJSONResult = result;
+                    return response.IsSuccessStatusCode && result != null && result.SUCCESS
+                           && result.MSG != null && result.MSG.Count > 0;
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
     }
 }

@@ -1,9 +1,41 @@
-// PLACEHOLDER (lead): compiles only; the settings helper replaces it.
+using System;
+
 namespace Genius
 {
-    public class ClassServerSettingsManager
+    /// <summary>
+    /// Loads the server's config.xml (root SERVER) into Server.ClassServerSettings.Instance.
+    /// </summary>
+    public sealed class ClassServerSettingsManager
     {
-        public static ClassServerSettingsManager Instance { get; } = new ClassServerSettingsManager();
-        public bool LoadSettingsServerBy(string Path) { return false; }
+        private static readonly object _padlock = new object();
+        private static ClassServerSettingsManager _instance = null;
+
+        ClassServerSettingsManager(){}
+
+        public static ClassServerSettingsManager Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    lock (_padlock)
+                    {
+                        if (_instance == null)
+                        {
+                            _instance = new ClassServerSettingsManager();
+                        }
+                    }
+                }
+                return _instance;
+            }
+        }
+
+        /// <summary>
+        /// Returns false when the file can't be read; ClassXML then shows the error dialog.
+        /// </summary>
+        public bool LoadSettingsServerBy(string FileNameXml)
+        {
+            return ClassXML.Instance.LoadAllFileSettingsReadNode(FileNameXml);
+        }
     }
 }

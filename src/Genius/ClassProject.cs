@@ -462,7 +462,7 @@ namespace Genius
 
                         // A fixed culture is used so the annotation's decimal separator is read
                         // the same way on every machine, whatever the user's regional settings.
-                        CultureInfo culture = CultureInfo.GetCultureInfo("en-EN");
+                        CultureInfo culture = CultureInfo.InvariantCulture;
 
                         newroi.points = new PointF[4];
                         newroi.points[0] = new PointF(float.Parse(points[0], NumberStyles.Any, culture), float.Parse(points[1], NumberStyles.Any, culture));
@@ -665,6 +665,9 @@ namespace Genius
                         }
                     }
 
+                    // Sorted as on Windows, so temp[1] is the _preview image that createScreen loads.
+                    temp.Sort(StringComparer.Ordinal);
+
                     //Load the image
                     using (FileStream fs = new FileStream(temp[1], FileMode.Open))
                     {
@@ -707,7 +710,7 @@ namespace Genius
                             points[k] = points[k].Trim();
                         }
 
-                        CultureInfo culture = CultureInfo.GetCultureInfo("en-EN");
+                        CultureInfo culture = CultureInfo.InvariantCulture;
 
                         // The points are already stored as relative values, so no conversion to
                         // relative coordinates is needed here.
@@ -888,7 +891,7 @@ namespace Genius
         {
             PointF[] relCords = new PointF[absCords.Length];
 
-            CultureInfo culture = CultureInfo.GetCultureInfo("en-EN");
+            CultureInfo culture = CultureInfo.InvariantCulture;
 
             //Convert each point
             for (int i = 0; i < relCords.Length; i++)

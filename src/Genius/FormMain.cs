@@ -287,9 +287,9 @@ namespace Genius
             {
                 for (int i = 0; i < dirscreens.Length; i++)
                 {
-                    // GetDirectories returns full paths. Only the text after the last backslash,
+                    // GetDirectories returns full paths. Only the text after the last separator,
                     // the screen folder name, is kept for the button label and the delete menu.
-                    int index = dirscreens[i].LastIndexOf('\\');
+                    int index = dirscreens[i].LastIndexOfAny(new char[] { '\\', '/' });
                     dirscreens[i] = dirscreens[i].Substring(index + 1);
                     // Create Button
                     Button btn = new Button();

@@ -331,6 +331,7 @@ namespace Genius
             btnAdd.Click += addNewScreenClick;
             PNL_barLeftSubMenu.Controls.Add(btnAdd);
             toggleButton(PNL_barLeftSubMenu, btnAdd);
+            PNL_barTop.Invalidate();
            
         }
 

@@ -119,10 +119,9 @@ namespace Genius
             }
 
             FormMain.screenDone = FormMain.project.getScreenDone();
-            // The progress bar is drawn from the flags, so the form is repainted.
-            this._mainMenu.FindForm().Refresh();
 
-            // The ROI menu is rebuilt from disk, then the new screen's button is clicked.
+            // The ROI menu (and the progress bar) is rebuilt from disk, then the new screen's
+            // button is clicked.
             for (int i = 0; i < _mainMenu.Controls.Count; i++)
             {
                 if (_mainMenu.Controls[i].Name == "BTN_mainMenu_roi")

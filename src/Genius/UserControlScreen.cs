@@ -111,9 +111,11 @@ namespace Genius
             }
             catch (Exception ex)
             {
-                // A half-made folder without Genius_roi.xml would make every later load fail.
+                // A half-made folder without Genius_roi.xml would make every later load fail, and
+                // a screen that cannot be saved would make every later save fail.
                 if (Directory.Exists(FormMain.project.projectDir + FormMain.project.projectName + "/screens/" + name))
                     Directory.Delete(FormMain.project.projectDir + FormMain.project.projectName + "/screens/" + name, true);
+                FormMain.project.screens.RemoveAll(screen => screen.screenName == name);
                 MessageBox.Show("Could not add screen: " + ex.Message, "Screen failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }

@@ -30,6 +30,8 @@ namespace Genius.Tests
             Settings.Default.ip = "127.0.0.1";
             Settings.Default.port = _server.Port;
             Settings.Default.workfManag_Timeout_milisec = 300;
+            Settings.Default.annotation_dir = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StartTests).Assembly.Location), "../../../../../stubs/AnnotationCVT/bin/Debug/net48"));
+            Settings.Default.annotation_filename = "AnnotationCVT.exe";
             FormMain.project = null;
             FormMain.projectName = "";
         }

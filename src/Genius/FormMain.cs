@@ -616,6 +616,7 @@ namespace Genius
         {
             // The project is reloaded from disk, so the edit control receives the camera as
             // currently saved. Here input means camera and output means interface.
+            end_annotationstream();
             project.loadProject(projectName);
 
             Button selectedMenu = sender as Button;
@@ -640,6 +641,7 @@ namespace Genius
 
         private void showEditOutputUC(object sender, EventArgs e)
         {
+            end_annotationstream();
             project.loadProject(projectName);
 
             Button selectedMenu = sender as Button;
@@ -665,6 +667,7 @@ namespace Genius
         private void BTN_mainMenu_interface_Click(object sender, EventArgs e)
         {
             project.saveProject();
+            end_annotationstream();
             LBL_barTop_name.Text = projectName;
             PNL_barLeftSubMenu.Controls.Clear();
 
@@ -789,6 +792,7 @@ namespace Genius
 
         private void addNewInterfaceClick(object sender, EventArgs e)
         {
+            end_annotationstream();
             this.toggleButton(this.PNL_barLeftSubMenu, (Button)sender);
             UserControlInterface AddUserControl = new UserControlInterface();
             AddUserControl.Tag = "interface_page";
@@ -1085,6 +1089,7 @@ namespace Genius
                     this.BTN_mainMenu_files.Enabled = false;
                     toggleButton(this.PNL_barLeftMenu, (Button)sender);
                     project = null;
+                    projectName = "";
                     return;
                 }
             }

@@ -32,29 +32,29 @@ namespace Genius
             try
             {
                 // Rows are only added here and the grid is not cleared first, so each call appends
-                // the whole start list again.
-                camera = cam;
+                // the whole start list again. camera is set after the fill, so the rows added here
+                // don't rebuild its start list through DGV_startParams_CellValueChanged.
+                TB_cameraPage_modelName.Text = cam.deviceName;
+                TB_device.Text = cam.device;
+                TB_deviceType.Text = cam.deviceType;
 
-                TB_cameraPage_modelName.Text = camera.deviceName;
-                TB_device.Text = camera.device;
-                TB_deviceType.Text = camera.deviceType;
-
-                if (camera.cameraParamsStartTCP != null)
+                if (cam.cameraParamsStartTCP != null)
                 {
-                    for (int i = 0; i < camera.cameraParamsStartTCP.Count; i++)
+                    for (int i = 0; i < cam.cameraParamsStartTCP.Count; i++)
                     {
                         DGV_startParams.Rows.Add(
                             new object[]
                             {
-                                camera.cameraParamsStartTCP[i].ParaName,
-                                camera.cameraParamsStartTCP[i].ParaType,
-                                camera.cameraParamsStartTCP[i].ParaValue
+                                cam.cameraParamsStartTCP[i].ParaName,
+                                cam.cameraParamsStartTCP[i].ParaType,
+                                cam.cameraParamsStartTCP[i].ParaValue
                             }
                         );
                     }
                 }
 
                 else { MessageBox.Show("Could not load camera", "Loading Error", MessageBoxButtons.OK); }
+                camera = cam;
 
                 // A missing settings key throws here. The catch below swallows every exception, so
                 // a failure leaves the fields and grid partly filled.
@@ -141,18 +141,21 @@ namespace Genius
 
                     else
                     {
-                        for (int i = 0; i < FormMain.project.cameras[0].cameraParamsTCP.Count; i++)
+                        // DGV_cameraParams_CellValueChanged replaces the project's list while the
+                        // rows are added, so the loop runs over the list as it was before.
+                        List<ClassTCPStructureJSON_TF_DevicesParameter> stored = FormMain.project.cameras[0].cameraParamsTCP;
+                        for (int i = 0; i < stored.Count; i++)
                         {
 
                             if (DGV_cameraParams.InvokeRequired)
                             {
                                 // Same rule as above: Invoke is synchronous, so the captured i is
                                 // still the current index.
-                                DGV_cameraParams.Invoke(new Action(() => { DGV_cameraParams.Rows.Add(new object[] { FormMain.project.cameras[0].cameraParamsTCP[i].ParaName, FormMain.project.cameras[0].cameraParamsTCP[i].ParaValue }); }));
+                                DGV_cameraParams.Invoke(new Action(() => { DGV_cameraParams.Rows.Add(new object[] { stored[i].ParaName, stored[i].ParaValue }); }));
                             }
                             else
                             {
-                                DGV_cameraParams.Rows.Add(new object[] { FormMain.project.cameras[0].cameraParamsTCP[i].ParaName, FormMain.project.cameras[0].cameraParamsTCP[i].ParaValue });
+                                DGV_cameraParams.Rows.Add(new object[] { stored[i].ParaName, stored[i].ParaValue });
                             }
                         }
                     }

@@ -19,10 +19,10 @@ namespace Genius
     {
         private string _projectFolder = null;
         /// <summary>
-        /// Static, so all instances of this control share one tab list and one loaded-text length.
+        /// Each instance keeps its own tab list and loaded-text length, like its own tabs.
         /// </summary>
-        private static List<TabPage> _listTabs = new List<TabPage>();
-        private static int _loadedText_Count = 0;
+        private List<TabPage> _listTabs = new List<TabPage>();
+        private int _loadedText_Count = 0;
         private static TabControl _currentTap = null;
         private string _loadedText;
 
@@ -478,7 +478,7 @@ namespace Genius
             }
         }
 
-        private static void textChange(object sender, EventArgs e)
+        private void textChange(object sender, EventArgs e)
         {
             //=============
             try
@@ -494,7 +494,7 @@ namespace Genius
                 {
                     // A tab is marked by appending '*' to its title. IndexOf('*') <= 0 keeps an
                     // already marked title from getting a second star. Edits that leave the length
-                    // equal to the shared _loadedText_Count do not mark the tab.
+                    // equal to _loadedText_Count do not mark the tab.
                     if (tp.Text.IndexOf('*') <= 0 && tmpTextLenth != _loadedText_Count)
                     {
                         string tmp = (tp.Text + "*");
@@ -590,7 +590,7 @@ namespace Genius
                 //=================
                 FastColoredTextBox fctb = new FastColoredTextBox();//https://github.com/PavelTorgashov/FastColoredTextBox
                                                                    // Event für Textänderungen
-                fctb.TextChanged += new EventHandler<TextChangedEventArgs>(UserControlFile.textChange);
+                fctb.TextChanged += new EventHandler<TextChangedEventArgs>(textChange);
                 //========================================
                 switch (Extension)
                 {

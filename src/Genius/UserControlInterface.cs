@@ -225,9 +225,9 @@ namespace Genius
                     {
                         this.CB_interfacePage_deviceType.Text = "";
                     }
-                    if (this.LBL_camera_addSuccess.InvokeRequired)
+                    if (this.InvokeRequired)
                     {
-                        this.LBL_camera_addSuccess.Invoke(new Action(() =>
+                        this.Invoke(new Action(() =>
                         {
                             LBL_camera_addSuccess.Visible = true;
                         }));
@@ -302,9 +302,9 @@ namespace Genius
                             {
                                 // Each parameter row is marshalled separately, in the order the
                                 // server's pairs enumerate.
-                                if (DGV_IOParams.InvokeRequired)
+                                if (this.InvokeRequired)
                                 {
-                                    DGV_IOParams.Invoke(new Action(() =>
+                                    this.Invoke(new Action(() =>
                                     {
                                         DGV_IOParams.Rows.Add(new object[] { pair.Key, pair.Value });
                                     }));

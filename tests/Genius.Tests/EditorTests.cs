@@ -94,5 +94,29 @@ namespace Genius.Tests
                 Assert.Equal(0, tabs.TabCount);
             }
         }
+
+        [Fact]
+        public void FilesPageComingBackOpensFileAgain()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "genius_files_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "projects", "p", "files"));
+            string file = Path.Combine(dir, "projects", "p", "files", "a.lua");
+            File.WriteAllText(file, "x = 1");
+            Properties.Settings.Default.working_dir = dir;
+            FormMain.project = new ClassProject(dir + "/projects/") { projectName = "p" };
+            using (Form form = new Form { Size = new Size(1000, 700) })
+            {
+                form.Show();
+                foreach (int visit in new[] { 1, 2 })
+                {
+                    UserControlFile page = new UserControlFile();
+                    form.Controls.Clear();
+                    form.Controls.Add(page);
+                    Call(page, "MenuItem_Click_OpenFile", new MenuItem { Name = file, Tag = "a.lua" }, EventArgs.Empty);
+                    Assert.Equal(1, Field<TabControl>(page, "tabControl_files").TabCount);
+                }
+            }
+            Directory.Delete(dir, true);
+        }
     }
 }

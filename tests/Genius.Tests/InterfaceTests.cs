@@ -77,7 +77,8 @@ namespace Genius.Tests
                     devices.DevicesConnected = new[] { "cam0" };
                     break;
                 default:
-                    devices.ListDevicePara.Add(new ClassTCPStructureJSON_TF_DevicesParameter { ParaName = "Exposure", ParaType = "int", ParaValue = "10" });
+                    foreach (string name in new[] { "Exposure", "Gain", "FrameRate" })
+                        devices.ListDevicePara.Add(new ClassTCPStructureJSON_TF_DevicesParameter { ParaName = name, ParaType = "int", ParaValue = "10" });
                     devices.DeviceParameterSetOK = devices.StreamInitAndStartOK = devices.StreamStopAndDestroyOK = true;
                     break;
             }
@@ -206,6 +207,54 @@ namespace Genius.Tests
             Assert.Equal("20", XElement.Load(workDir + "/projects/P/interfaces/camera/Cam/Genius_camera.xml").Descendants("parameter_0_value").Single().Value);
             waitFor(() => lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterSet) != null);
             Assert.Equal("20", (string)((JObject)lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterSet).TranferJSONObj)["ListDevicePara"][0]["ParaValue"]);
+        }
+
+        private UserControlEditCamera openCameraView()
+        {
+            UserControlEditCamera edit = mainView<UserControlEditCamera>();
+            lock (requests)
+                requests.Clear();
+            field<Button>(edit, "BTN_openAnnotation").PerformClick();
+            waitFor(() => lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterSet) != null);
+            return edit;
+        }
+
+        [Fact]
+        public void CameraPageShowsAndKeepsAllStartParameters()
+        {
+            addCamera();
+            UserControlEditCamera edit = mainView<UserControlEditCamera>();
+            Assert.Equal(3, field<DataGridView>(edit, "DGV_startParams").Rows.Count);
+            field<Button>(edit, "BTN_updateStartParams").PerformClick();
+
+            Assert.Equal("FrameRate", XElement.Load(workDir + "/projects/P/interfaces/camera/Cam/Genius_camera.xml").Descendants("start_parameter_2_name").Single().Value);
+        }
+
+        [Fact]
+        public void SecondOpenShowsAndSendsAllRunParameters()
+        {
+            addCamera();
+            openCameraView();
+            field<Button>(form, "BTN_mainMenu_interfaces").PerformClick();
+            subMenuButton("Cam").PerformClick();
+            UserControlEditCamera edit = openCameraView();
+
+            Assert.Equal(3, field<DataGridView>(edit, "DGV_cameraParams").Rows.Count);
+            Assert.Equal(3, ((JObject)lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterSet).TranferJSONObj)["ListDevicePara"].Count());
+        }
+
+        [Fact]
+        public void LeavingCameraPageForInterfacePageStopsTheView()
+        {
+            addCamera();
+            openCameraView();
+            int view = field<Process>(ClassAnnotationManager.getInstance(), "deviceView").Id;
+            lock (requests)
+                requests.Clear();
+            field<Button>(form, "BTN_mainMenu_interfaces").PerformClick();
+
+            Assert.Throws<ArgumentException>(() => Process.GetProcessById(view));
+            waitFor(() => lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.StreamStopAndDestroy) != null);
         }
 
         [Fact]

@@ -106,7 +106,7 @@ namespace Genius.Tests
         /// <summary>
         /// Types address and port into the General page, clicks Connect and returns the indicator colour.
         /// </summary>
-        private static Color _connectOnGeneralPage(string Address, int Port)
+        internal static Color _connectOnGeneralPage(string Address, int Port)
         {
             UserControlSettingsGeneral page = new UserControlSettingsGeneral();
             BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -173,6 +175,26 @@ namespace Genius.Tests
         }
 
         [Fact]
+        public void ConnectToPortWithoutServer_ShowsNotConnected()
+        {
+            Start();
+            ToolStripStatusLabel status = Field<ToolStripStatusLabel>(_form, "toolStripStatusLabelConnect");
+            for (int i = 0; i < 200 && status.Text != "Connected"; i++)
+            {
+                Thread.Sleep(25);
+                Application.DoEvents();
+            }
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+
+            Assert.Equal(System.Drawing.Color.Red, SettingsTests._connectOnGeneralPage("127.0.0.1", port));
+            Application.DoEvents();
+            Assert.Equal("Not connected", status.Text);
+        }
+
+        [Fact]
         public void CreateProject_MakesFoldersEnablesMenusAndShowsHelp()
         {
             Start();
@@ -276,6 +298,11 @@ namespace Genius.Tests
             Assert.Null(FormMain.project);
             Assert.False(Field<Button>(_form, "BTN_mainMenu_roi").Enabled);
             Assert.IsType<UserControlWelcomePage>(MainView());
+
+            Select("zeta");
+            Answer("Yes");
+            Click(Welcome(), "BTN_deleteProject");
+            Assert.False(Directory.Exists(Projects("zeta")));
         }
 
         [Fact]

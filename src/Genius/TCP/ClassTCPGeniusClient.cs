@@ -102,6 +102,16 @@ namespace Genius.TCP
             base.onEventConnectionClosed(Connection);
         }
 
+        /// <summary>
+        /// ClassTCPClient.stop raises no closed event, so the status label is set here.
+        /// </summary>
+        public new bool stop()
+        {
+            bool ret = base.stop();
+            _showConnected(false);
+            return ret;
+        }
+
         private void _showConnected(bool Connected)
         {
             ToolStripStatusLabel label = main_ToolStripStatusLabelConnect;

@@ -33,22 +33,22 @@ namespace Genius
 
         public void setAnnotationDirectory(string dir)
         {
-            this.annotationDirectory = dir ?? "";
+            this.annotationDirectory = dir;
         }
 
         public void setAnnotationExec(string exec)
         {
-            this.annotationExec = exec ?? "";
+            this.annotationExec = exec;
         }
 
         public void setAnnotationImageDirectory(string dir)
         {
-            this.annotationImageDirectory = dir ?? "";
+            this.annotationImageDirectory = dir;
         }
 
         public void setAnnotationZipDirectory(string dir)
         {
-            this.annotationZipDirectory = dir ?? "";
+            this.annotationZipDirectory = dir;
         }
 
         /// <summary>

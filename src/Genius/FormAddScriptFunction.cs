@@ -31,12 +31,12 @@ namespace Genius
             Controls.Add(labelName);
 
             Label labelDescription = new Label();
-            labelDescription.Text = function.functionDescription ?? "";
+            labelDescription.Text = function.functionDescription;
             labelDescription.SetBounds(12, 40, 380, 40);
             Controls.Add(labelDescription);
 
             int y = 88;
-            foreach (string parameter in function.parameters ?? new string[0])
+            foreach (string parameter in function.parameters)
             {
                 Label labelParameter = new Label();
                 labelParameter.Text = parameter;
@@ -66,12 +66,11 @@ namespace Genius
 
         /// <summary>
         /// Builds the call like ClassProject.getLUAFunctionAsString: the name, then the arguments
-        /// as typed, joined by ", ". Names without the "Opdra:" prefix get it, as in the generated
-        /// scripts.
+        /// as typed, joined by ", ". The name gets the "Opdra:" prefix, as in the generated scripts.
         /// </summary>
         private void buttonOk_Click(object sender, EventArgs e)
         {
-            string name = function.functionName.StartsWith("Opdra:") ? function.functionName : "Opdra:" + function.functionName;
+            string name = "Opdra:" + function.functionName;
             List<string> arguments = new List<string>();
             foreach (TextBox textBox in parameterBoxes)
             {

@@ -28,7 +28,6 @@ namespace Genius
             this.LBL_screen_parent = new System.Windows.Forms.Label();
             this.CB_parentViewport = new System.Windows.Forms.ComboBox();
             this.BTN_applyROI = new System.Windows.Forms.Button();
-            this.BTN_updateAnnotation = new System.Windows.Forms.Button();
             this.GB_screen_editScreen.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PB_screenImage)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_vpWidth)).BeginInit();
@@ -52,7 +51,6 @@ namespace Genius
             this.GB_screen_editScreen.Controls.Add(this.LBL_screen_parent);
             this.GB_screen_editScreen.Controls.Add(this.CB_parentViewport);
             this.GB_screen_editScreen.Controls.Add(this.BTN_applyROI);
-            this.GB_screen_editScreen.Controls.Add(this.BTN_updateAnnotation);
             this.GB_screen_editScreen.Font = new System.Drawing.Font("Arial Narrow", 15.75F, System.Drawing.FontStyle.Italic);
             this.GB_screen_editScreen.ForeColor = System.Drawing.Color.White;
             this.GB_screen_editScreen.Location = new System.Drawing.Point(13, 3);
@@ -181,21 +179,6 @@ namespace Genius
             this.BTN_applyROI.UseVisualStyleBackColor = false;
             this.BTN_applyROI.Click += new System.EventHandler(this.BTN_applyROI_Click);
             // 
-            // BTN_updateAnnotation
-            // 
-            this.BTN_updateAnnotation.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.BTN_updateAnnotation.Font = new System.Drawing.Font("Arial Narrow", 15.75F);
-            this.BTN_updateAnnotation.Location = new System.Drawing.Point(465, 411);
-            this.BTN_updateAnnotation.Name = "BTN_updateAnnotation";
-            this.BTN_updateAnnotation.Size = new System.Drawing.Size(160, 32);
-            this.BTN_updateAnnotation.TabIndex = 7;
-            this.BTN_updateAnnotation.Text = "Reload annotation";
-            this.BTN_updateAnnotation.BackColor = System.Drawing.Color.White;
-            this.BTN_updateAnnotation.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.BTN_updateAnnotation.ForeColor = System.Drawing.Color.Black;
-            this.BTN_updateAnnotation.UseVisualStyleBackColor = false;
-            this.BTN_updateAnnotation.Click += new System.EventHandler(this.BTN_updateAnnotation_Click);
-            // 
             // UserControlEditScreen
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -225,6 +208,5 @@ namespace Genius
         private System.Windows.Forms.Label LBL_screen_parent;
         private System.Windows.Forms.ComboBox CB_parentViewport;
         private System.Windows.Forms.Button BTN_applyROI;
-        private System.Windows.Forms.Button BTN_updateAnnotation;
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 
 namespace Genius
@@ -40,17 +39,11 @@ namespace Genius
         /// </summary>
         private void drawScreen()
         {
-            if (screen == null || screen.screenImage == null)
-                return;
-
             Bitmap image = new Bitmap(screen.screenImage);
             using (Graphics gfx = Graphics.FromImage(image))
             {
                 for (int i = 0; i < screen.rois.Count; i++)
                 {
-                    if (screen.rois[i].points == null)
-                        continue;
-
                     PointF[] points = new PointF[screen.rois[i].points.Length];
                     for (int j = 0; j < points.Length; j++)
                     {
@@ -122,8 +115,6 @@ namespace Genius
                 return;
             }
 
-            string oldName = roi.roiName;
-
             FormMain.project.setROIName(roi.rndID, name);
             FormMain.project.setViewport(roi.rndID, CB_isViewport.Checked);
             if (CB_isViewport.Checked)
@@ -137,40 +128,11 @@ namespace Genius
                 FormMain.project.setParentVP(roi.rndID, CB_parentViewport.Text);
             }
 
-            // ParentViewPort holds the viewport's name, so the ROIs inside it follow a rename and
-            // fall back to "None" when it stops being a viewport.
-            for (int i = 0; i < screen.rois.Count; i++)
-            {
-                if (screen.rois[i] != roi && screen.rois[i].parentViewport == oldName)
-                    FormMain.project.setParentVP(screen.rois[i].rndID, CB_isViewport.Checked ? name : "None");
-            }
-
             FormMain.project.saveProject();
 
             LB_rois.Items[index] = name;
             LB_rois.SelectedIndex = index;
             LB_rois_SelectedIndexChanged(null, null);
-        }
-
-        private void BTN_updateAnnotation_Click(object sender, EventArgs e)
-        {
-            // loadScreens does not restore imageName, so the preview image in the screen folder
-            // names the annotation image again.
-            string[] files = Directory.GetFiles(FormMain.project.projectDir + FormMain.project.projectName + "/screens/" + screen.screenName, "*_preview.jpg");
-            if (files.Length == 0)
-                return;
-
-            try
-            {
-                FormMain.project.updateScreenInformation(screen, screen.screenName, screen.annotationPath, Path.GetFileNameWithoutExtension(files[0]));
-                FormMain.project.saveProject();
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Could not update screen: " + ex.Message, "Screen failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-
-            setScreenCollection(screen);
         }
     }
 }

@@ -43,7 +43,7 @@ namespace Genius
 
         private void UserControlScreen_Load(object sender, EventArgs e)
         {
-            if (FormMain.project == null || !Directory.Exists(getAnnotationDir()))
+            if (!Directory.Exists(getAnnotationDir()))
                 return;
 
             // The annotation program writes <img>.jpg, <img>_preview.jpg and <img>.xml; an image
@@ -111,11 +111,6 @@ namespace Genius
             }
             catch (Exception ex)
             {
-                // A half-made folder without Genius_roi.xml would make every later load fail, and
-                // a screen that cannot be saved would make every later save fail.
-                if (Directory.Exists(FormMain.project.projectDir + FormMain.project.projectName + "/screens/" + name))
-                    Directory.Delete(FormMain.project.projectDir + FormMain.project.projectName + "/screens/" + name, true);
-                FormMain.project.screens.RemoveAll(screen => screen.screenName == name);
                 MessageBox.Show("Could not add screen: " + ex.Message, "Screen failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }

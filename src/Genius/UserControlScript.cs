@@ -221,8 +221,7 @@ namespace Genius
             // the service answers. From here every control change goes through Invoke.
             new Thread(delegate ()
             {
-              try
-              {
+
                 luaFunctions = ClassWorkflowManagement.Instance.GetLUAFunctions();
               
                 if(luaFunctions != null)
@@ -374,11 +373,7 @@ namespace Genius
                 {
                     generateEventScript();
                 }
-              }
-              catch (Exception ex)
-              {
-                ClassWorkflowManagement.Instance.CallDialogErrorOK("Exception: UserControlScript.UserControlScript_Load | " + ex);
-              }
+
             }).Start();
         }
 

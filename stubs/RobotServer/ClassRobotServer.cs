@@ -107,20 +107,6 @@ namespace RobotServer
             return ((IPEndPoint)_listener.LocalEndpoint).Port;
         }
 
-        public void Stop()
-        {
-            _listener.Stop();
-            lock (_lock)
-            {
-                foreach (ClassTCPConnection connection in _connections)
-                {
-                    connection.stop();
-                    connection.destroy();
-                }
-                _connections.Clear();
-            }
-        }
-
         public void onEventMsgComplete(ClassTCPConnection Connection, char MsgType, byte[] Msg)
         {
             try

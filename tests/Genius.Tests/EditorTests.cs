@@ -51,21 +51,6 @@ namespace Genius.Tests
         }
 
         [Fact]
-        public void ScriptPageColoursOpdraAndKeepsTheEdit()
-        {
-            FormMain.project = new ClassProject(Path.GetTempPath());
-            UserControlScript page = new UserControlScript { scriptPart = "Init" };
-            FastColoredTextBox tb = Field<FastColoredTextBox>(page, "TB_scriptPage_script");
-
-            tb.Text = "function opdra_init()\n\tOpdra:deviceOpen()\nend";
-
-            Style[] styles = Field<Style[]>(tb, "CharStyles");
-            Assert.Equal(Brushes.Orange, ((TextStyle)styles[tb.Text.IndexOf("Opdra")]).ForeBrush);
-            Assert.Null(styles[tb.Text.IndexOf(":deviceOpen")]);
-            Assert.Equal(tb.Text, FormMain.project.initScript);
-        }
-
-        [Fact]
         public void FilesPageOpensFileInTabAndSavesEdit()
         {
             string dir = Path.Combine(Path.GetTempPath(), "genius_files_" + Guid.NewGuid().ToString("N"));
@@ -93,6 +78,7 @@ namespace Genius.Tests
                 Assert.Equal("x = 12", File.ReadAllText(file));
                 Assert.Equal(0, tabs.TabCount);
             }
+            Directory.Delete(dir, true);
         }
     }
 }

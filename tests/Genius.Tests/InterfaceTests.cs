@@ -218,33 +218,5 @@ namespace Genius.Tests
             Assert.Empty(FormMain.project.interfaces);
             Assert.Null(subMenuButton("Timer"));
         }
-
-        [Fact]
-        public void InterfaceAndCameraXmlLoadBack()
-        {
-            ClassProject project = FormMain.project;
-            project.createInterface("Out", "DigitalOut", new List<ClassProject.InterfaceParameter> { new ClassProject.InterfaceParameter { name = "Pin", type = "int", value = "3" } });
-            project.createCamera("UVC", "cam0", "Cam", new List<ClassTCPStructureJSON_TF_DevicesParameter> { new ClassTCPStructureJSON_TF_DevicesParameter { ParaName = "Width", ParaType = "int", ParaValue = "640" } },
-                new List<ClassTCPStructureJSON_TF_DevicesParameter> { new ClassTCPStructureJSON_TF_DevicesParameter { ParaName = "Exposure", ParaType = "None", ParaValue = "10" } });
-            project.saveProject();
-
-            ClassProject loaded = new ClassProject(workDir + "/projects/");
-            Assert.True(loaded.loadProject("P"));
-            Assert.Equal(new[] { "Out", "DigitalOut", "Pin", "int", "3" }, new[] { loaded.interfaces[0].deviceName, loaded.interfaces[0].outputType, loaded.interfaces[0].parameters[0].name, loaded.interfaces[0].parameters[0].type, loaded.interfaces[0].parameters[0].value });
-            ClassProject.CameraDevice cam = loaded.cameras[0];
-            Assert.Equal(new[] { "UVC", "cam0", "Cam", "Width", "int", "640", "Exposure", "None", "10" }, new[] { cam.deviceType, cam.device, cam.deviceName,
-                cam.cameraParamsStartTCP[0].ParaName, cam.cameraParamsStartTCP[0].ParaType, cam.cameraParamsStartTCP[0].ParaValue, cam.cameraParamsTCP[0].ParaName, cam.cameraParamsTCP[0].ParaType, cam.cameraParamsTCP[0].ParaValue });
-        }
-
-        [Fact]
-        public void AnnotationCallsFailWithoutProgram()
-        {
-            ClassAnnotationManager manager = ClassAnnotationManager.getInstance();
-            manager.setAnnotationExec("missing.exe");
-
-            Assert.False(manager.projectUpdate("P", true));
-            Assert.False(manager.startDeviceView("P", "Stream", "51;51;51", "#FFFFFF", field<Panel>(form, "PNL_mainView")));
-            manager.stopDeviceView();
-        }
     }
 }

@@ -59,6 +59,7 @@ namespace Genius.Tests
             Assert.True(File.Exists(dir + "P/screens/Home_screen/Genius_roi.xml"));
             Assert.True(FormMain.screenDone);
             Assert.Equal(new[] { "Area", "Key_1" }, FormMain.project.screens[0].rois.ConvertAll(r => r.roiName));
+            Directory.Delete(dir, true);
         }
 
         [Fact]
@@ -92,6 +93,7 @@ namespace Genius.Tests
                 new object[] { loaded.screens[0].screenName, view.roiName, view.isViewport, view.viewPortWidth, view.viewPortHeight, loaded.screens[0].rois[1].parentViewport });
             Assert.Equal(screen.rois[0].points, view.points);
             Assert.Equal(new Size(200, 100), loaded.screens[0].screenImage.Size);
+            Directory.Delete(dir, true);
         }
     }
 }

@@ -50,6 +50,7 @@ namespace Genius.Tests
             Assert.StartsWith("function opdra_trigger(", File.ReadAllText(scripts + "opdra_trigger.osf"));
             Assert.StartsWith("function opdra_destroy()", File.ReadAllText(scripts + "opdra_destroy.osf"));
             Assert.StartsWith("function opdra_event()", File.ReadAllText(scripts + "opdra_event.osf"));
+            Directory.Delete(FormMain.project.projectDir, true);
         }
 
         [Fact]
@@ -88,6 +89,7 @@ namespace Genius.Tests
                 Assert.Contains("Opdra:deviceSetParams(\"gain\", 5)\tOpdra:deviceOpen()", tb.Text);
                 Assert.Equal(tb.Text, FormMain.project.initScript);
             }
+            Directory.Delete(FormMain.project.projectDir, true);
         }
     }
 }

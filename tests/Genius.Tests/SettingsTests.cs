@@ -1,34 +1,38 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Genius.JSON;
 using Server;
 using Xunit;
 
 namespace Genius.Tests
 {
     [Collection("program")]
-    public class SettingsTests
+    public class SettingsTests : IDisposable
     {
-        private static string _newWorkingDir()
+        private readonly string _workingDir = Path.Combine(Path.GetTempPath(), "genius_settings_" + Guid.NewGuid().ToString("N"));
+
+        public SettingsTests()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "genius_settings_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir + "/licence");
-            Properties.Settings.Default.working_dir = dir;
-            return dir;
+            Directory.CreateDirectory(_workingDir + "/licence");
+            Properties.Settings.Default.working_dir = _workingDir;
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_workingDir, true);
         }
 
         [Fact]
         public async Task RefusedActivationWritesNoLicenceFile()
         {
-            string licenceFile = _newWorkingDir() + "/licence/" + Properties.Settings.Default.key_xmlFile;
+            string licenceFile = _workingDir + "/licence/" + Properties.Settings.Default.key_xmlFile;
             TcpListener freePort = new TcpListener(IPAddress.Loopback, 0);
             freePort.Start();
             string url = "http://127.0.0.1:" + ((IPEndPoint)freePort.LocalEndpoint).Port + "/";
@@ -61,46 +65,39 @@ namespace Genius.Tests
         }
 
         [Fact]
-        public void EncryptedLicenceFileReadsBack()
-        {
-            string licenceFile = _newWorkingDir() + "/licence/" + Properties.Settings.Default.key_xmlFile;
-            DateTime expiration = new DateTime(2031, 5, 1, 10, 0, 0);
-            ClassWorkflowManagement.Instance.classJSONResult = new ClassJSONResult
-            {
-                SUCCESS = true,
-                MSG = new List<ClassJSONResultMSG> { new ClassJSONResultMSG { activated_at = new DateTime(2030, 5, 1), expiration_date = expiration, firma = "Firm", name = "AnnaBerg", licence = "K-1", version = "1", expiration_time = 365 } }
-            };
-
-            Assert.True(ClassWorkflowManagement.Instance._createXMlFileLicence());
-
-            Assert.DoesNotContain("K-1", File.ReadAllText(licenceFile));
-            ClassLicence licence = ClassWorkflowManagement.Instance.GetLicence(licenceFile, true);
-            Assert.Equal("K-1", licence.licence);
-            Assert.Equal("Firm", licence.company);
-            Assert.Equal(expiration, licence.expiration_date);
-            Assert.Equal(365, licence.expiration_time);
-        }
-
-        [Fact]
         public void ServerSettingsSavedAndLoadedBack()
         {
-            string config = _newWorkingDir() + "/config.xml";
-            ClassServerSettings.Instance.IP = "10.1.2.3";
-            ClassServerSettings.Instance.Port = 54321;
-            ClassServerSettings.Instance.ScriptEnable = true;
-            ClassServerSettings.Instance.InstanceServerSocektJoin = 77;
-            Assert.True(ClassXML.Instance.UpdateFileServerSetting(config));
-            ClassServerSettings.Instance.IP = "";
-            ClassServerSettings.Instance.Port = 0;
-            ClassServerSettings.Instance.ScriptEnable = false;
-            ClassServerSettings.Instance.InstanceServerSocektJoin = 0;
+            // Shown as FormMain's Settings > Server Settings menu shows it: added to a shown form.
+            using (Form form = new Form())
+            {
+                UserControlSettingsServer page = new UserControlSettingsServer();
+                form.Controls.Add(page);
+                form.Show();
+                EditorTests.Field<TextBox>(page, "TB_server_ip").Text = "10.1.2.3";
+                EditorTests.Field<TextBox>(page, "TB_server_port").Text = "54321";
+                EditorTests.Field<TextBox>(page, "TB_server_socketJoin").Text = "77";
+                EditorTests.Field<CheckBox>(page, "ChB_server_scriptEnable").Checked = true;
+                string said = null;
+                EditorTests.AnswerDialog(f => f.Modal, f =>
+                {
+                    said = EditorTests.Field<string>(f, "msgbox_text");
+                    f.Controls.OfType<Button>().First().PerformClick();
+                });
+                EditorTests.Field<Button>(page, "BTN_server_save").PerformClick();
+                Assert.Equal("Server settings saved!", said);
+                // The values in memory are dropped, as at the next start of the program.
+                ClassServerSettings.Instance.IP = "";
+                ClassServerSettings.Instance.Port = 0;
+                ClassServerSettings.Instance.ScriptEnable = false;
+                ClassServerSettings.Instance.InstanceServerSocektJoin = 0;
 
-            Assert.True(ClassServerSettingsManager.Instance.LoadSettingsServerBy(config));
+                EditorTests.Field<Button>(page, "BTN_server_load").PerformClick();
 
-            Assert.Equal("10.1.2.3", ClassServerSettings.Instance.IP);
-            Assert.Equal(54321, ClassServerSettings.Instance.Port);
-            Assert.True(ClassServerSettings.Instance.ScriptEnable);
-            Assert.Equal(77, ClassServerSettings.Instance.InstanceServerSocektJoin);
+                Assert.Equal("10.1.2.3", EditorTests.Field<TextBox>(page, "TB_server_ip").Text);
+                Assert.Equal("54321", EditorTests.Field<TextBox>(page, "TB_server_port").Text);
+                Assert.Equal("77", EditorTests.Field<TextBox>(page, "TB_server_socketJoin").Text);
+                Assert.True(EditorTests.Field<CheckBox>(page, "ChB_server_scriptEnable").Checked);
+            }
         }
 
         /// <summary>

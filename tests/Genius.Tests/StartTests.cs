@@ -108,12 +108,14 @@ namespace Genius.Tests
         }
 
         private static readonly Queue<string> _answers = new Queue<string>();
+        private static readonly List<string> _said = new List<string>();
         private static System.Windows.Forms.Timer _answerTimer;
 
         /// <summary>Answers the next modal dialogs in turn; drops answers not yet used.</summary>
         private static void Answer(params string[] answers)
         {
             _answers.Clear();
+            _said.Clear();
             answers.ToList().ForEach(_answers.Enqueue);
             if (_answerTimer == null)
             {
@@ -133,6 +135,7 @@ namespace Genius.Tests
             FieldInfo owner = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
             if (owner == null)
             {
+                _said.Add(Field<string>(f, "msgbox_text"));
                 string text = _answers.Dequeue();
                 f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
                 return;
@@ -298,6 +301,24 @@ namespace Genius.Tests
                 Assert.Contains(_server.Received, m => new ClassTCP_Helper().ProcessJSON(m).Type == ClassTCPPacketTypeJSON.PacketTypeJSON.StreamStopAndDestroy);
             }
             Assert.False(ClassWorkflowManagement.Instance.TCPGeniusClient_isConnected());
+        }
+
+        [Fact]
+        public void Upload_WithoutLicenceSaysNotPossibleAndSendsNothing()
+        {
+            Start();
+            CreateProject("theta");
+            // What the Interfaces step's add button calls; without an interface Upload stops before the licence.
+            FormMain.project.createInterface("Out", "DigitalOut", new List<ClassProject.InterfaceParameter>());
+            Click(_form, "BTN_mainMenu_upload");
+            Answer("OK", "OK");
+            Click(MainView(), "BTN_uploadPage_upload");
+
+            Assert.Equal("Upload not possible!", _said.Last());
+            lock (_server.Received)
+            {
+                Assert.DoesNotContain(_server.Received, m => BitConverter.ToInt16(m, 4) == (short)ClassTCPPacketType.PacketType.FileTransfer);
+            }
         }
 
         private string MakeZip(string name)

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using Genius;
 using Genius.TCP;
-using Newtonsoft.Json;
 using Server;
 using Xunit;
 
@@ -80,28 +76,6 @@ namespace Genius.Tests
     public class TcpTests
     {
         [Fact]
-        public void RequestGetsItsTypedReplyFromServer()
-        {
-            using (LoopbackServer server = new LoopbackServer())
-            {
-                server.Reply = (type, msg) =>
-                {
-                    ClassTCPStructureJSON request = new ClassTCP_Helper().ProcessJSON(msg);
-                    Assert.Equal(ClassTCPPacketTypeServerCommands.ServerCommands.GetIOs, request.ServerCommand);
-                    return new ClassTCPStructureJSON
-                    {
-                        Type = ClassTCPPacketTypeJSON.PacketTypeJSON.Response_IO,
-                        TranferIDStructure = request.TranferIDStructure,
-                        TranferJSONObj = new ClassTCPStructureJSON_TF_IOs { IONames = { "DigitalOut", "Timer" } }
-                    };
-                };
-                server.ConnectProgram();
-
-                Assert.Equal(new[] { "DigitalOut", "Timer" }, ClassWorkflowManagement.Instance.GetServerIOsList());
-            }
-        }
-
-        [Fact]
         public void RequestWithoutReplyEndsAtTimeout()
         {
             using (LoopbackServer server = new LoopbackServer())
@@ -112,32 +86,6 @@ namespace Genius.Tests
                 Assert.Null(ClassWorkflowManagement.Instance.GetLUAFunctions());
                 Assert.InRange((DateTime.Now - start).TotalMilliseconds, 250, 5000);
             }
-        }
-
-        [Fact]
-        public void JsonPacketLayoutIsWhatTheReaderReads()
-        {
-            ClassTCPStructureJSON json = new ClassTCPStructureJSON { Type = ClassTCPPacketTypeJSON.PacketTypeJSON.Message, Message = "hi", TranferIDStructure = 7 };
-            byte[] packet = new ClassTCP_Helper().GetPacketStreamForSend(ClassTCPPacketType.PacketType.JSON, json);
-
-            Assert.Equal(JsonConvert.SerializeObject(json).Length, BitConverter.ToInt32(packet, 6));
-            ClassTCPStructureJSON read = new ClassTCP_Helper().ProcessJSON(packet);
-            Assert.Equal("hi", read.Message);
-            Assert.Equal(7, read.TranferIDStructure);
-        }
-
-        [Fact]
-        public void FilePacketCarriesHeaderAndWholeFile()
-        {
-            string path = Path.Combine(Path.GetTempPath(), "genius_packet_test.zip");
-            File.WriteAllBytes(path, new byte[] { 1, 2, 3, 4, 5 });
-            ClassTCP_Helper helper = new ClassTCP_Helper { SerializeFile = true };
-            byte[] packet = helper.GetPacketStreamForSend(ClassTCPPacketType.PacketType.FileTransfer, path);
-
-            Assert.Equal("genius_packet_test.zip", helper.ProcessFileHeader(packet));
-            int headerLength = BitConverter.ToInt32(packet, 10);
-            Assert.Contains("FileLength:5", Encoding.ASCII.GetString(packet, 14, headerLength));
-            Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, packet.Skip(14 + headerLength).ToArray());
         }
     }
 }

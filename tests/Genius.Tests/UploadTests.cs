@@ -31,6 +31,7 @@ namespace Genius.Tests
                 Assert.Equal("Proj.zip", new ClassTCP_Helper().ProcessFileHeader(msg));
                 Assert.Equal(zipBytes, msg.Skip(14 + headerLength).ToArray());
             }
+            Directory.Delete(Path.Combine(Path.GetTempPath(), "genius_upload_test"), true);
         }
 
         [Fact]

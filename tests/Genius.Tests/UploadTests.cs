@@ -24,9 +24,16 @@ namespace Genius.Tests
                 byte[] zipBytes = File.ReadAllBytes(zip);
 
                 Assert.True(ClassWorkflowManagement.Instance.SendPacketStreamToServer(ClassTCPPacketType.PacketType.FileTransfer, zip, null, null));
-                for (int i = 0; i < 200 && server.Received.Count == 0; i++)
+                // Interface pages left open by earlier tests keep asking for the IO list, so only
+                // file frames are looked at.
+                Func<byte[], bool> isFile = m => BitConverter.ToInt16(m, 4) == (short)ClassTCPPacketType.PacketType.FileTransfer;
+                byte[] msg = null;
+                for (int i = 0; i < 200 && msg == null; i++)
+                {
                     Thread.Sleep(25);
-                byte[] msg = server.Received.Single();
+                    lock (server.Received)
+                        msg = server.Received.SingleOrDefault(isFile);
+                }
                 int headerLength = BitConverter.ToInt32(msg, 10);
                 Assert.Equal("Proj.zip", new ClassTCP_Helper().ProcessFileHeader(msg));
                 Assert.Equal(zipBytes, msg.Skip(14 + headerLength).ToArray());

@@ -8,12 +8,33 @@ using Newtonsoft.Json;
 namespace Genius
 {
     /// <summary>
-    /// JSON exchange with the licence server, reached through Instance; its nested classes hold
-    /// the names of the JSON definitions.
+    /// JSON exchange with the licence server, reached through Instance; its nested classes are
+    /// empty and exist only for the "using static" lines of ClassTCPInterpreterClinet.
     /// </summary>
-    public class ClassJSON
+    public sealed class ClassJSON
     {
-        public static ClassJSON Instance { get; } = new ClassJSON();
+        private static readonly object _padlock = new object();
+        private static ClassJSON _instance = null;
+
+        ClassJSON(){}
+
+        public static ClassJSON Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    lock (_padlock)
+                    {
+                        if (_instance == null)
+                        {
+                            _instance = new ClassJSON();
+                        }
+                    }
+                }
+                return _instance;
+            }
+        }
 
         public class ClassJSON_DevicesDefinitions
         {

@@ -21,7 +21,7 @@ namespace Genius
             this.LB_rois = new System.Windows.Forms.ListBox();
             this.LBL_screen_roiName = new System.Windows.Forms.Label();
             this.TB_roiName = new System.Windows.Forms.TextBox();
-            this.CB_isViewport = new System.Windows.Forms.CheckBox();
+            this.ChB_isViewport = new System.Windows.Forms.CheckBox();
             this.LBL_screen_vpSize = new System.Windows.Forms.Label();
             this.NUD_vpWidth = new System.Windows.Forms.NumericUpDown();
             this.NUD_vpHeight = new System.Windows.Forms.NumericUpDown();
@@ -45,7 +45,7 @@ namespace Genius
             this.GB_screen_editScreen.Controls.Add(this.LB_rois);
             this.GB_screen_editScreen.Controls.Add(this.LBL_screen_roiName);
             this.GB_screen_editScreen.Controls.Add(this.TB_roiName);
-            this.GB_screen_editScreen.Controls.Add(this.CB_isViewport);
+            this.GB_screen_editScreen.Controls.Add(this.ChB_isViewport);
             this.GB_screen_editScreen.Controls.Add(this.LBL_screen_vpSize);
             this.GB_screen_editScreen.Controls.Add(this.NUD_vpWidth);
             this.GB_screen_editScreen.Controls.Add(this.NUD_vpHeight);
@@ -107,16 +107,16 @@ namespace Genius
             this.TB_roiName.Size = new System.Drawing.Size(272, 32);
             this.TB_roiName.TabIndex = 1;
             // 
-            // CB_isViewport
+            // ChB_isViewport
             // 
-            this.CB_isViewport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.CB_isViewport.AutoSize = true;
-            this.CB_isViewport.Location = new System.Drawing.Point(465, 241);
-            this.CB_isViewport.Name = "CB_isViewport";
-            this.CB_isViewport.Size = new System.Drawing.Size(120, 30);
-            this.CB_isViewport.TabIndex = 2;
-            this.CB_isViewport.Text = "Viewport";
-            this.CB_isViewport.CheckedChanged += new System.EventHandler(this.CB_isViewport_CheckedChanged);
+            this.ChB_isViewport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.ChB_isViewport.AutoSize = true;
+            this.ChB_isViewport.Location = new System.Drawing.Point(465, 241);
+            this.ChB_isViewport.Name = "ChB_isViewport";
+            this.ChB_isViewport.Size = new System.Drawing.Size(120, 30);
+            this.ChB_isViewport.TabIndex = 2;
+            this.ChB_isViewport.Text = "Viewport";
+            this.ChB_isViewport.CheckedChanged += new System.EventHandler(this.ChB_isViewport_CheckedChanged);
             // 
             // LBL_screen_vpSize
             // 
@@ -218,7 +218,7 @@ namespace Genius
         private System.Windows.Forms.ListBox LB_rois;
         private System.Windows.Forms.Label LBL_screen_roiName;
         private System.Windows.Forms.TextBox TB_roiName;
-        private System.Windows.Forms.CheckBox CB_isViewport;
+        private System.Windows.Forms.CheckBox ChB_isViewport;
         private System.Windows.Forms.Label LBL_screen_vpSize;
         private System.Windows.Forms.NumericUpDown NUD_vpWidth;
         private System.Windows.Forms.NumericUpDown NUD_vpHeight;

@@ -79,7 +79,7 @@ namespace Genius
             ClassProject.ROI roi = screen.rois[LB_rois.SelectedIndex];
 
             TB_roiName.Text = roi.roiName;
-            CB_isViewport.Checked = roi.isViewport;
+            ChB_isViewport.Checked = roi.isViewport;
             NUD_vpWidth.Value = roi.viewPortWidth;
             NUD_vpHeight.Value = roi.viewPortHeight;
 
@@ -95,16 +95,16 @@ namespace Genius
             if (CB_parentViewport.SelectedIndex < 0)
                 CB_parentViewport.SelectedIndex = 0;
 
-            CB_isViewport_CheckedChanged(null, null);
+            ChB_isViewport_CheckedChanged(null, null);
             drawScreen();
         }
 
-        private void CB_isViewport_CheckedChanged(object sender, EventArgs e)
+        private void ChB_isViewport_CheckedChanged(object sender, EventArgs e)
         {
             // A viewport has a size and no parent; a plain ROI has a parent and no size.
-            NUD_vpWidth.Enabled = CB_isViewport.Checked;
-            NUD_vpHeight.Enabled = CB_isViewport.Checked;
-            CB_parentViewport.Enabled = !CB_isViewport.Checked;
+            NUD_vpWidth.Enabled = ChB_isViewport.Checked;
+            NUD_vpHeight.Enabled = ChB_isViewport.Checked;
+            CB_parentViewport.Enabled = !ChB_isViewport.Checked;
         }
 
         private void BTN_applyROI_Click(object sender, EventArgs e)
@@ -125,8 +125,8 @@ namespace Genius
             string oldName = roi.roiName;
 
             FormMain.project.setROIName(roi.rndID, name);
-            FormMain.project.setViewport(roi.rndID, CB_isViewport.Checked);
-            if (CB_isViewport.Checked)
+            FormMain.project.setViewport(roi.rndID, ChB_isViewport.Checked);
+            if (ChB_isViewport.Checked)
             {
                 FormMain.project.setViewportDimension(roi.rndID, (int)NUD_vpWidth.Value, (int)NUD_vpHeight.Value);
                 FormMain.project.setParentVP(roi.rndID, "None");
@@ -142,7 +142,7 @@ namespace Genius
             for (int i = 0; i < screen.rois.Count; i++)
             {
                 if (screen.rois[i] != roi && screen.rois[i].parentViewport == oldName)
-                    FormMain.project.setParentVP(screen.rois[i].rndID, CB_isViewport.Checked ? name : "None");
+                    FormMain.project.setParentVP(screen.rois[i].rndID, ChB_isViewport.Checked ? name : "None");
             }
 
             FormMain.project.saveProject();

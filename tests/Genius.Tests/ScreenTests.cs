@@ -76,7 +76,7 @@ namespace Genius.Tests
                 ListBox rois = find<ListBox>(page, "LB_rois");
                 rois.SelectedIndex = 0;
                 find<TextBox>(page, "TB_roiName").Text = "View";
-                find<CheckBox>(page, "CB_isViewport").Checked = true;
+                find<CheckBox>(page, "ChB_isViewport").Checked = true;
                 find<NumericUpDown>(page, "NUD_vpWidth").Value = 640;
                 find<NumericUpDown>(page, "NUD_vpHeight").Value = 480;
                 find<Button>(page, "BTN_applyROI").PerformClick();

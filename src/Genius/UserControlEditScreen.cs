@@ -72,7 +72,7 @@ namespace Genius
             ClassProject.ROI roi = screen.rois[LB_rois.SelectedIndex];
 
             TB_roiName.Text = roi.roiName;
-            CB_isViewport.Checked = roi.isViewport;
+            ChB_isViewport.Checked = roi.isViewport;
             NUD_vpWidth.Value = roi.viewPortWidth;
             NUD_vpHeight.Value = roi.viewPortHeight;
 
@@ -88,16 +88,16 @@ namespace Genius
             if (CB_parentViewport.SelectedIndex < 0)
                 CB_parentViewport.SelectedIndex = 0;
 
-            CB_isViewport_CheckedChanged(null, null);
+            ChB_isViewport_CheckedChanged(null, null);
             drawScreen();
         }
 
-        private void CB_isViewport_CheckedChanged(object sender, EventArgs e)
+        private void ChB_isViewport_CheckedChanged(object sender, EventArgs e)
         {
             // A viewport has a size and no parent; a plain ROI has a parent and no size.
-            NUD_vpWidth.Enabled = CB_isViewport.Checked;
-            NUD_vpHeight.Enabled = CB_isViewport.Checked;
-            CB_parentViewport.Enabled = !CB_isViewport.Checked;
+            NUD_vpWidth.Enabled = ChB_isViewport.Checked;
+            NUD_vpHeight.Enabled = ChB_isViewport.Checked;
+            CB_parentViewport.Enabled = !ChB_isViewport.Checked;
         }
 
         private void BTN_applyROI_Click(object sender, EventArgs e)
@@ -116,8 +116,8 @@ namespace Genius
             }
 
             FormMain.project.setROIName(roi.rndID, name);
-            FormMain.project.setViewport(roi.rndID, CB_isViewport.Checked);
-            if (CB_isViewport.Checked)
+            FormMain.project.setViewport(roi.rndID, ChB_isViewport.Checked);
+            if (ChB_isViewport.Checked)
             {
                 FormMain.project.setViewportDimension(roi.rndID, (int)NUD_vpWidth.Value, (int)NUD_vpHeight.Value);
                 FormMain.project.setParentVP(roi.rndID, "None");

@@ -1065,6 +1065,7 @@ namespace Genius
                 if (MessageBox.Show("The current project will be saved and closed. Do you want to continue?", "Close Project", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                 {
                     project.saveProject();
+                    end_annotationstream();
                     PNL_barLeftSubMenu.Controls.Clear();
                     this.PNL_mainView.Controls.Clear();
 
@@ -1228,6 +1229,7 @@ namespace Genius
         private void BTN_mainMenu_files_Click(object sender, EventArgs e)
         {
             project.saveProject();
+            end_annotationstream();
             this.toggleButton(this.PNL_barLeftMenu, (Button)sender);    
             this.PNL_barLeftSubMenu.Visible = false;
             this.PNL_barLeftSubMenu.Controls.Clear();

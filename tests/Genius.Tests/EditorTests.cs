@@ -11,8 +11,28 @@ using Xunit;
 namespace Genius.Tests
 {
     [Collection("program")]
-    public class EditorTests
+    public class EditorTests : IDisposable
     {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "genius_files_" + Guid.NewGuid().ToString("N"));
+        private readonly string file;
+
+        /// <summary>
+        /// A project "p" in a new working folder, with files/a.lua holding "x = 1".
+        /// </summary>
+        public EditorTests()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "projects", "p", "files"));
+            file = Path.Combine(dir, "projects", "p", "files", "a.lua");
+            File.WriteAllText(file, "x = 1");
+            Properties.Settings.Default.working_dir = dir;
+            FormMain.project = new ClassProject(dir + "/projects/") { projectName = "p" };
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
         internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
@@ -53,12 +73,6 @@ namespace Genius.Tests
         [Fact]
         public void FilesPageOpensFileInTabAndSavesEdit()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "genius_files_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "projects", "p", "files"));
-            string file = Path.Combine(dir, "projects", "p", "files", "a.lua");
-            File.WriteAllText(file, "x = 1");
-            Properties.Settings.Default.working_dir = dir;
-            FormMain.project = new ClassProject(dir + "/projects/") { projectName = "p" };
             using (Form form = new Form { Size = new Size(1000, 700) })
             {
                 UserControlFile page = new UserControlFile();
@@ -78,18 +92,11 @@ namespace Genius.Tests
                 Assert.Equal("x = 12", File.ReadAllText(file));
                 Assert.Equal(0, tabs.TabCount);
             }
-            Directory.Delete(dir, true);
         }
 
         [Fact]
         public void FilesPageComingBackOpensFileAgain()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "genius_files_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "projects", "p", "files"));
-            string file = Path.Combine(dir, "projects", "p", "files", "a.lua");
-            File.WriteAllText(file, "x = 1");
-            Properties.Settings.Default.working_dir = dir;
-            FormMain.project = new ClassProject(dir + "/projects/") { projectName = "p" };
             using (Form form = new Form { Size = new Size(1000, 700) })
             {
                 form.Show();
@@ -102,7 +109,6 @@ namespace Genius.Tests
                     Assert.Equal(1, Field<TabControl>(page, "tabControl_files").TabCount);
                 }
             }
-            Directory.Delete(dir, true);
         }
     }
 }

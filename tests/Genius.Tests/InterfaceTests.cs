@@ -140,6 +140,16 @@ namespace Genius.Tests
             waitFor(() => mainView<UserControlEditCamera>() != null);
         }
 
+        private UserControlEditCamera openCameraView()
+        {
+            UserControlEditCamera edit = mainView<UserControlEditCamera>();
+            lock (requests)
+                requests.Clear();
+            field<Button>(edit, "BTN_openAnnotation").PerformClick();
+            waitFor(() => lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterSet) != null);
+            return edit;
+        }
+
         [Fact]
         public void AddInterfaceSavesItsXmlAndOpensIt()
         {
@@ -178,10 +188,8 @@ namespace Genius.Tests
         public void CameraViewStartsProgramAndStreamAndStopEndsBoth()
         {
             addCamera();
-            UserControlEditCamera edit = mainView<UserControlEditCamera>();
-            field<Button>(edit, "BTN_openAnnotation").PerformClick();
+            UserControlEditCamera edit = openCameraView();
             int view = field<Process>(ClassAnnotationManager.getInstance(), "deviceView").Id;
-            waitFor(() => lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterSet) != null);
             JObject stream = (JObject)lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.StreamInitAndStart).TranferJSONObj;
             Assert.Equal(5000, (int)stream["Port"]);
             Assert.Equal("Exposure", (string)field<DataGridView>(edit, "DGV_cameraParams")[0, 0].Value);
@@ -195,10 +203,8 @@ namespace Genius.Tests
         public void UpdatedRuntimeParametersAreSavedAndSent()
         {
             addCamera();
-            UserControlEditCamera edit = mainView<UserControlEditCamera>();
-            field<Button>(edit, "BTN_openAnnotation").PerformClick();
+            UserControlEditCamera edit = openCameraView();
             DataGridView grid = field<DataGridView>(edit, "DGV_cameraParams");
-            waitFor(() => lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterSet) != null);
             lock (requests)
                 requests.Clear();
             grid[1, 0].Value = "20";
@@ -207,16 +213,6 @@ namespace Genius.Tests
             Assert.Equal("20", XElement.Load(workDir + "/projects/P/interfaces/camera/Cam/Genius_camera.xml").Descendants("parameter_0_value").Single().Value);
             waitFor(() => lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterSet) != null);
             Assert.Equal("20", (string)((JObject)lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterSet).TranferJSONObj)["ListDevicePara"][0]["ParaValue"]);
-        }
-
-        private UserControlEditCamera openCameraView()
-        {
-            UserControlEditCamera edit = mainView<UserControlEditCamera>();
-            lock (requests)
-                requests.Clear();
-            field<Button>(edit, "BTN_openAnnotation").PerformClick();
-            waitFor(() => lastRequest(ClassTCPPacketTypeJSON.PacketTypeJSON.DeviceParameterSet) != null);
-            return edit;
         }
 
         [Fact]

@@ -69,6 +69,19 @@ namespace Genius.Tests
             return _form;
         }
 
+        /// <summary>Starts the program and waits until its status label says "Connected".</summary>
+        private ToolStripStatusLabel StartConnected()
+        {
+            Start();
+            ToolStripStatusLabel status = Field<ToolStripStatusLabel>(_form, "toolStripStatusLabelConnect");
+            for (int i = 0; i < 200 && status.Text != "Connected"; i++)
+            {
+                Thread.Sleep(25);
+                Application.DoEvents();
+            }
+            return status;
+        }
+
         private Control MainView()
         {
             return Field<Panel>(_form, "PNL_mainView").Controls[0];
@@ -161,13 +174,7 @@ namespace Genius.Tests
         [Fact]
         public void Start_ShowsWelcomePageVersionAndFoldersAndConnects()
         {
-            Start();
-            ToolStripStatusLabel status = Field<ToolStripStatusLabel>(_form, "toolStripStatusLabelConnect");
-            for (int i = 0; i < 200 && status.Text != "Connected"; i++)
-            {
-                Thread.Sleep(25);
-                Application.DoEvents();
-            }
+            ToolStripStatusLabel status = StartConnected();
 
             Assert.Equal("Connected", status.Text);
             Assert.IsType<UserControlWelcomePage>(MainView());
@@ -180,13 +187,7 @@ namespace Genius.Tests
         [Fact]
         public void ConnectToPortWithoutServer_ShowsNotConnected()
         {
-            Start();
-            ToolStripStatusLabel status = Field<ToolStripStatusLabel>(_form, "toolStripStatusLabelConnect");
-            for (int i = 0; i < 200 && status.Text != "Connected"; i++)
-            {
-                Thread.Sleep(25);
-                Application.DoEvents();
-            }
+            ToolStripStatusLabel status = StartConnected();
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             int port = ((IPEndPoint)free.LocalEndpoint).Port;

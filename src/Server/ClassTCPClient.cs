@@ -124,9 +124,8 @@ namespace Server
             if (this._connection == null)
             {
                 Console.WriteLine("ClassTCPClient::_connectCallback: Could not reconnect, retry!");
-                // Keeping the flag false makes the loop try again right away, with no delay
-                // between attempts.
-                this._threadClientShouldStop = false;
+                // The flag is left as it is, so the loop tries again right away, with no delay
+                // between attempts, unless stop has set it.
                 this._signalConnect.Set();
                 return;
             }
@@ -146,7 +145,6 @@ namespace Server
             catch (Exception)
             {
                 Console.WriteLine("ClassTCPClient::_connectCallback: Could not reconnect, retry!");
-                this._threadClientShouldStop = false;
                 this._signalConnect.Set();
             }
         }

@@ -24,6 +24,7 @@ namespace Server
 		private bool _threadConnectionShouldStop = false;
         private ManualResetEvent _signalAccept = new ManualResetEvent(false);
         private ManualResetEvent _signalSend = new ManualResetEvent(false);
+        private bool _sendFailed = false;
         private Mutex _mtxSendFree = new Mutex();
 		private bool _useRawMode = false;
 		
@@ -230,16 +231,27 @@ namespace Server
 			
 			// async send
 			_signalSend.Reset();
-			_sck.BeginSend(BytesComplete, 0, BytesComplete.Length, SocketFlags.None, _sendCallback, this);
+			_sendFailed = false;
+			try
+			{
+				_sck.BeginSend(BytesComplete, 0, BytesComplete.Length, SocketFlags.None, _sendCallback, this);
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine("ClassTCPConnection::send: " + e.Message);
+				_mtxSendFree.ReleaseMutex();
+				return false;
+			}
 			
 			if(!Async)
 			{
 				_signalSend.WaitOne();
 			}
+			bool Failed = _sendFailed;
 
 			_mtxSendFree.ReleaseMutex();
 
-            return true;
+            return !Failed;
 		}
 		
 		/// <summary>
@@ -253,23 +265,27 @@ namespace Server
 			
 			// start sending
 			_signalSend.Reset();
+			_sendFailed = false;
 			try
 			{
 				_sck.BeginSend(RawData, 0, RawData.Length, SocketFlags.None, _sendCallback, this);
 			}
-			catch (SocketException e)
+			catch (Exception e)
 			{
 				Console.WriteLine("ClassTCPConnection::sendRaw: " + e.Message);
+				_mtxSendFree.ReleaseMutex();
+				return false;
 			}
 			
 			if(!Async)
 			{
 				_signalSend.WaitOne();
 			}
+			bool Failed = _sendFailed;
 			
 			_mtxSendFree.ReleaseMutex();
 
-            return true;
+            return !Failed;
 		}
 		
 		/// <summary>
@@ -300,6 +316,9 @@ namespace Server
 			catch(Exception e)
 			{
                 Console.WriteLine(e.ToString());
+				// wake a waiting sender, the send failed
+				_sendFailed = true;
+				_signalSend.Set();
 			}
 		}
 		
@@ -316,6 +335,11 @@ namespace Server
 					if(_sck.Connected)
 					{
 						int iRead = _sck.EndReceive(Result);
+						if(iRead == 0)
+						{
+							// the remote side closed the connection
+							throw new SocketException((int)SocketError.ConnectionReset);
+						}
 						if(iRead > 0)
 						{
 							byte[] packet = new byte[iRead];
@@ -394,6 +418,11 @@ namespace Server
 									byte[] SizeBytes = new byte[HEADER_SIZE_MSG_SIZE];
 									Array.Copy (BufferComplete, 0, SizeBytes, 0, HEADER_SIZE_MSG_SIZE);
 									_msgSize = BitConverter.ToInt32 (SizeBytes, 0);
+									if(_msgSize < 0)
+									{
+										// no message has a negative size, the stream can't be read on
+										throw new SocketException((int)SocketError.ProtocolNotSupported);
+									}
 									
 									// msg type
 									byte[] TypeBytes = new byte[HEADER_SIZE_MSG_TYPE];
@@ -436,11 +465,11 @@ namespace Server
 							// check progress
 							if(_msgSize > 0 && _bufferComplete != null) 
 							{
-								if(_bufferComplete.Count() != _msgSize)
+								if(_bufferComplete.Count() - HEADER_SIZE != _msgSize)
 								{
 									if(_observer != null) 
 									{
-										_observer.onEventMsgReceivePart(this, _msgType, _bufferComplete.Count(), _msgSize);
+										_observer.onEventMsgReceivePart(this, _msgType, _bufferComplete.Count() - HEADER_SIZE, _msgSize);
 									}
 								}	
 							}

@@ -23,10 +23,10 @@ namespace Server
             if (this.address != null)
             {
                 string addrVisible = this.address.ToString();
-                // Everything from the first colon on is dropped, so an IPv6 text would be cut at
-                // its first group.
+                // For an IPv4 text everything from the first colon on is dropped; an IPv6 text is
+                // kept whole.
                 int idxDot = addrVisible.IndexOf(":");
-                if (idxDot >= 0)
+                if (idxDot >= 0 && this.address.AddressFamily == AddressFamily.InterNetwork)
                     addrVisible = addrVisible.Substring(0, idxDot);
                 return (addrVisible);
             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using Genius;
 using Genius.TCP;
 using Server;
@@ -86,6 +87,60 @@ namespace Genius.Tests
                 Assert.Null(ClassWorkflowManagement.Instance.GetLUAFunctions());
                 Assert.InRange((DateTime.Now - start).TotalMilliseconds, 250, 5000);
             }
+        }
+
+        /// <summary>
+        /// Runs Call on its own thread; its result, or null when it threw or took over 5 s.
+        /// </summary>
+        private static bool? Within5s(Func<bool> Call)
+        {
+            bool? result = null;
+            Thread thread = new Thread(() => { try { result = Call(); } catch (Exception) { } }) { IsBackground = true };
+            thread.Start();
+            thread.Join(5000);
+            return result;
+        }
+
+        [Fact]
+        public void RawClientSeesPeerClose()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            ClassTCPClient client = new ClassTCPClient(true);
+            client.init(new ClassTCPIPAddress(IPAddress.Loopback), ((IPEndPoint)listener.LocalEndpoint).Port, false);
+            client.start();
+            Socket peer = listener.AcceptSocket();
+            Assert.True(client.waitForConnect(5000));
+
+            peer.Shutdown(SocketShutdown.Both);
+            peer.Close();
+            for (int i = 0; i < 200 && client.isConnected(); i++)
+                Thread.Sleep(25);
+            bool connected = client.isConnected();
+            client.stop();
+            listener.Stop();
+            Assert.False(connected);
+        }
+
+        [Fact]
+        public void SendToPeerThatClosesFails()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            ClassTCPClient client = new ClassTCPClient();
+            client.init(new ClassTCPIPAddress(IPAddress.Loopback), ((IPEndPoint)listener.LocalEndpoint).Port, false);
+            client.start();
+            Socket peer = listener.AcceptSocket();
+            Assert.True(client.waitForConnect(5000));
+            ClassTCPConnection connection = client.getConnection();
+
+            // the peer reads nothing and closes while the send is still under way
+            ThreadPool.QueueUserWorkItem(_ => { Thread.Sleep(300); peer.Close(); });
+            Assert.False(Within5s(() => connection.send(new byte[32 << 20], (char)1, false)));
+            Assert.False(Within5s(() => connection.sendRaw(new byte[1], false)));
+            Assert.False(Within5s(() => connection.send(new byte[1], (char)1, false)));
+            client.stop();
+            listener.Stop();
         }
     }
 }

@@ -225,7 +225,7 @@ namespace Genius
             try
             {
                 string tmpMSG = TB_uploadPage_adress.Text;
-                if (tmpMSG == null) tmpMSG = "test Msg";
+                if (string.IsNullOrEmpty(tmpMSG)) tmpMSG = "test Msg";
 
                 ClassWorkflowManagement.Instance.SendPacketStreamToServer(ClassTCPPacketType.PacketType.JSON, tmpMSG, null);
 
@@ -374,9 +374,17 @@ namespace Genius
                 if ( e.Button == MouseButtons.Right )
                 {
                     // Only nodes whose tag is in _listTagPerent get a menu. A new menu is built
-                    // and attached on every right click.
+                    // and attached on every right click, and the last click's one is disposed.
                     if( e.Node.Tag != null && _listTagPerent.IndexOf((int)e.Node.Tag) != -1)
                     {
+                        if (e.Node.ContextMenuStrip != null)
+                        {
+                            e.Node.ContextMenuStrip.Dispose();
+                        }
+                        if (e.Node.ContextMenu != null)
+                        {
+                            e.Node.ContextMenu.Dispose();
+                        }
                         ContextMenuStrip cs = new ContextMenuStrip();
                         cs.Name = "contextMenuStrip";
                         e.Node.ContextMenuStrip = cs;

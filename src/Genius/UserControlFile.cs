@@ -222,10 +222,20 @@ namespace Genius
                     if (e.Node.Tag != null)
                     {
                         string currentPath = e.Node.Name;
+                        // Each right click builds new menus, so the ones of the last click are
+                        // disposed first.
+                        if (e.Node.ContextMenuStrip != null)
+                        {
+                            e.Node.ContextMenuStrip.Dispose();
+                        }
+                        if (e.Node.ContextMenu != null)
+                        {
+                            e.Node.ContextMenu.Dispose();
+                        }
 
-                        // A path with an extension gets the file menu. A path without one gets the
-                        // folder menu.
-                        if (!string.IsNullOrWhiteSpace(Path.GetExtension(currentPath)))
+                        // A file gets the file menu and a folder gets the folder menu, whatever
+                        // dots their names have.
+                        if (File.Exists(currentPath))
                         {
                             ContextMenuStrip ContextMenuStrips1 = new ContextMenuStrip();
                             ContextMenuStrips1.Name = "contextMenuStrip";
@@ -452,6 +462,7 @@ namespace Genius
             // The edited text is written back on Cancel too, so callers must check the returned
             // result.
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
 
@@ -490,12 +501,12 @@ namespace Genius
                 // the tab whose title carries the '*' dirty mark.
                 TabPage tp = ((TabPage)textBox.Parent);
                 // Schon vorhanden
-                if (_listTabs.Exists(x => x.Text == tp.Text))
+                if (_listTabs.Contains(tp))
                 {
                     // A tab is marked by appending '*' to its title. IndexOf('*') <= 0 keeps an
-                    // already marked title from getting a second star. Edits that leave the length
-                    // equal to _loadedText_Count do not mark the tab.
-                    if (tp.Text.IndexOf('*') <= 0 && tmpTextLenth != _loadedText_Count)
+                    // already marked title from getting a second star. Every edit marks the tab,
+                    // also one that leaves the text as long as before.
+                    if (tp.Text.IndexOf('*') <= 0)
                     {
                         string tmp = (tp.Text + "*");
                         tp.Text = tmp;
@@ -513,29 +524,35 @@ namespace Genius
             bool ret = false;
             try
             {
-                if (!string.IsNullOrWhiteSpace(Extension))
+                // A file without an extension has an empty one and opens as plain text.
+                if (Extension != null)
                 {
                     // Lowercased so ".XML" or ".PNG" match the cases in _genTapPage.
                     Extension = Extension.ToLower();
                     TabPage tapPage = null;
-                    // Tabs are matched by title, which is the file name only, not the full path.
-                    if (_listTabs.Exists(x => x.Text == fileName))
+                    // Tabs are matched by the full path kept in their Tag, not by the title,
+                    // which is the file name and may carry the '*' mark.
+                    if (_listTabs.Exists(x => (string)x.Tag == path))
                     {
                         foreach (TabPage t in _listTabs)
                         {
-                            if (t.Text == fileName)
+                            if ((string)t.Tag == path)
                             {
                                 tabControl_files.SelectedTab = t;
                             }
                         }
                     }
-                    else
+                    else if (File.Exists(path))
                     {
                         tapPage = _genTapPage(Extension, fileName, path);
                         // 1. generate a TabPage
                         _listTabs.Add(tapPage);// 2. append to list
                         tabControl_files.TabPages.Add(tapPage);// 3. open traget TabPage
                         tabControl_files.SelectedTab = tapPage;
+                    }
+                    else
+                    {
+                        ClassWorkflowManagement.Instance.CallDialogWarningOK("No File!");
                     }
                 }
 
@@ -599,9 +616,8 @@ namespace Genius
                             fctb.Dock = DockStyle.Fill;
                             ret.Controls.Add(fctb);
                             fctb.Language = FastColoredTextBoxNS.Language.XML;
-                            // _loadText runs before the Text assignment, so _loadedText_Count
-                            // already equals the new length when TextChanged fires. The page is
-                            // also not yet in _listTabs, so loading never marks the tab as edited.
+                            // The page is not yet in _listTabs when TextChanged fires here, so
+                            // loading never marks the tab as edited.
                             fctb.Text = _loadText(path);
                         }
                         break;
@@ -667,7 +683,9 @@ namespace Genius
         {
             try
             {
-                Image img = new Bitmap(Properties.Resources.entfernen, 10, 10);
+                Image icon = Properties.Resources.entfernen;
+                Image img = new Bitmap(icon, 10, 10);
+                icon.Dispose();
                 Rectangle hRect = e.Bounds;
                 hRect = tabControl_files.GetTabRect(e.Index);
                 hRect.Offset(2, 2);
@@ -681,6 +699,8 @@ namespace Genius
                 // _imageLocation.X. Its y is a fixed 4 and does not follow the tab. A tab at X=0
                 // and 100 wide draws the icon at x=82.
                 e.Graphics.DrawImage(img, new Point((hRect.X + (img_x - _imageLocation.X)), _imageLocation.Y));
+                img.Dispose();
+                back.Dispose();
             }
             catch (Exception ex)
             {
@@ -734,6 +754,11 @@ namespace Genius
                         // tabs.
                         _listTabs.Remove(page);
                         tabControl.TabPages.Remove(page);
+                        // An image tab's picture keeps its file open until it is disposed.
+                        if (page.Controls.Count > 0 && page.Controls[0] is System.Windows.Forms.PictureBox)
+                        {
+                            ((System.Windows.Forms.PictureBox)page.Controls[0]).Image.Dispose();
+                        }
                     }
                 }
             }

@@ -77,7 +77,17 @@ namespace Genius
             }
             // The count is read outside the try, so it is recorded even when generation fails, and
             // it then holds whatever text is shown.
-            FormMain.Lines_Count[0] = TB_scriptPage_script.LinesCount;
+            if (TB_scriptPage_script.InvokeRequired)
+            {
+                TB_scriptPage_script.Invoke(new Action(delegate ()
+                {
+                    FormMain.Lines_Count[0] = TB_scriptPage_script.LinesCount;
+                }));
+            }
+            else
+            {
+                FormMain.Lines_Count[0] = TB_scriptPage_script.LinesCount;
+            }
         }
         public void generateTriggerScript()
         {
@@ -106,10 +116,21 @@ namespace Genius
             {
                 ClassWorkflowManagement.Instance.CallDialogErrorOK("Exception: UserControlScript.generateTriggerScript | " + e);
             }
-            FormMain.Lines_Count[1] = TB_scriptPage_script.LinesCount;
             // Line numbers continue as if the parts were joined in the order init, trigger,
             // destroy, event. With 10 init lines, trigger numbering starts at 11.
-            TB_scriptPage_script.LineNumberStartValue = (uint)(FormMain.Lines_Count[0] + 1);
+            if (TB_scriptPage_script.InvokeRequired)
+            {
+                TB_scriptPage_script.Invoke(new Action(delegate ()
+                {
+                    FormMain.Lines_Count[1] = TB_scriptPage_script.LinesCount;
+                    TB_scriptPage_script.LineNumberStartValue = (uint)(FormMain.Lines_Count[0] + 1);
+                }));
+            }
+            else
+            {
+                FormMain.Lines_Count[1] = TB_scriptPage_script.LinesCount;
+                TB_scriptPage_script.LineNumberStartValue = (uint)(FormMain.Lines_Count[0] + 1);
+            }
         }
         public void generateDestroyScript()
         {
@@ -132,10 +153,21 @@ namespace Genius
             {
                 ClassWorkflowManagement.Instance.CallDialogErrorOK("Exception: UserControlScript.generateDestroyScript | " + e);
             }
-            FormMain.Lines_Count[2] = TB_scriptPage_script.LinesCount;
             // Example: 10 init lines and 5 trigger lines make destroy start at 16. The counts are
             // those stored by the earlier generate calls, and they are 0 if those calls never ran.
-            TB_scriptPage_script.LineNumberStartValue = (uint)(FormMain.Lines_Count[0] + FormMain.Lines_Count[1] + 1);
+            if (TB_scriptPage_script.InvokeRequired)
+            {
+                TB_scriptPage_script.Invoke(new Action(delegate ()
+                {
+                    FormMain.Lines_Count[2] = TB_scriptPage_script.LinesCount;
+                    TB_scriptPage_script.LineNumberStartValue = (uint)(FormMain.Lines_Count[0] + FormMain.Lines_Count[1] + 1);
+                }));
+            }
+            else
+            {
+                FormMain.Lines_Count[2] = TB_scriptPage_script.LinesCount;
+                TB_scriptPage_script.LineNumberStartValue = (uint)(FormMain.Lines_Count[0] + FormMain.Lines_Count[1] + 1);
+            }
         }
         public void generateEventScript()
         {
@@ -160,7 +192,17 @@ namespace Genius
             }
             // The event part's own line count is not stored, because no later part is numbered
             // after it.
-            TB_scriptPage_script.LineNumberStartValue = (uint)(FormMain.Lines_Count[0] + FormMain.Lines_Count[1] + FormMain.Lines_Count[2] + 1);
+            if (TB_scriptPage_script.InvokeRequired)
+            {
+                TB_scriptPage_script.Invoke(new Action(delegate ()
+                {
+                    TB_scriptPage_script.LineNumberStartValue = (uint)(FormMain.Lines_Count[0] + FormMain.Lines_Count[1] + FormMain.Lines_Count[2] + 1);
+                }));
+            }
+            else
+            {
+                TB_scriptPage_script.LineNumberStartValue = (uint)(FormMain.Lines_Count[0] + FormMain.Lines_Count[1] + FormMain.Lines_Count[2] + 1);
+            }
         }
 
         /// <summary>
@@ -229,9 +271,9 @@ namespace Genius
                     for (int i = 0; i < luaFunctions.ListScriptMethods.Count; i++)
                     {
                         string group = getLuaGroupWithRegEx(luaFunctions.ListScriptMethods[i].methodName);
-                        // The first method name without a group ends the loop, so no later method
-                        // gets a tree node, even one that has a group.
-                        if (group == null) break;
+                        // A method name without a group gets no tree node, and the loop goes on
+                        // with the next method.
+                        if (group == null) continue;
 
                         bool foundNode = false;
                         TreeNode newMethodNode = new TreeNode();
@@ -346,12 +388,16 @@ namespace Genius
                 // The green names must be filled before the generate call below. Otherwise the
                 // TextChanged handler, which runs when the script text is set, would not colour
                 // the functions in the initial text.
+                // The names are gathered in a new list that then replaces the old one, so
+                // TextChanged on the UI thread never enumerates a list while it grows.
                 if (luaFunctions != null)
                 {
+                    List<string> greenNames = new List<string>();
                     for (int i = 0; i < luaFunctions.ListScriptMethods.Count; i++)
                     {
-                        syntaxStringGreen.Add(luaFunctions.ListScriptMethods[i].methodName);
+                        greenNames.Add(luaFunctions.ListScriptMethods[i].methodName);
                     }
+                    syntaxStringGreen = greenNames;
                 }
 
                 // scriptPart must be set before Load runs, because this choice is made once on the
@@ -385,9 +431,14 @@ namespace Genius
                 // the menu handler read the clicked node.
                 TV_luaFunctions.SelectedNode = e.Node;
                 // Level 0 holds the groups and level 1 the methods, so only method nodes get the
-                // menu. Each right click replaces the node's strip with a new one.
+                // menu. Each right click replaces the node's strip with a new one and disposes
+                // the old one.
                 if (e.Node.Level == 1)
                 {
+                    if (e.Node.ContextMenuStrip != null)
+                    {
+                        e.Node.ContextMenuStrip.Dispose();
+                    }
                     ContextMenuStrip cms = new ContextMenuStrip();
                     cms.Items.Add("Add Function", null, new System.EventHandler(cmsOnClickAddFunction));
 
@@ -452,6 +503,10 @@ namespace Genius
             if (e.Button == MouseButtons.Right)
             {
                 TV_syntax.SelectedNode = e.Node;
+                if (e.Node.ContextMenuStrip != null)
+                {
+                    e.Node.ContextMenuStrip.Dispose();
+                }
                 ContextMenuStrip cms = new ContextMenuStrip();
                 cms.Items.Add("Add Syntax", null, new System.EventHandler(cmsOnClickAddSyntax));
                 e.Node.ContextMenuStrip = cms;

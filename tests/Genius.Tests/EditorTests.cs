@@ -95,6 +95,46 @@ namespace Genius.Tests
         }
 
         [Fact]
+        public void FilesPageMarksEditOfSameLength()
+        {
+            using (Form form = new Form { Size = new Size(1000, 700) })
+            {
+                UserControlFile page = new UserControlFile();
+                form.Controls.Add(page);
+                form.Show();
+                Call(page, "MenuItem_Click_OpenFile", new MenuItem { Name = file, Tag = "a.lua" }, EventArgs.Empty);
+                TabControl tabs = Field<TabControl>(page, "tabControl_files");
+
+                ((FastColoredTextBox)tabs.SelectedTab.Controls[0]).Text = "x = 2";
+                Assert.Equal("a.lua*", tabs.SelectedTab.Text);
+            }
+        }
+
+        [Fact]
+        public void FilesPageTellsTabsApartByPath()
+        {
+            string other = Path.Combine(dir, "projects", "p", "files", "sub", "a.lua");
+            Directory.CreateDirectory(Path.GetDirectoryName(other));
+            File.WriteAllText(other, "y = 1");
+            using (Form form = new Form { Size = new Size(1000, 700) })
+            {
+                UserControlFile page = new UserControlFile();
+                form.Controls.Add(page);
+                form.Show();
+                TabControl tabs = Field<TabControl>(page, "tabControl_files");
+                Call(page, "MenuItem_Click_OpenFile", new MenuItem { Name = file, Tag = "a.lua" }, EventArgs.Empty);
+                ((FastColoredTextBox)tabs.SelectedTab.Controls[0]).Text = "x = 12";
+                Call(page, "MenuItem_Click_OpenFile", new MenuItem { Name = file, Tag = "a.lua" }, EventArgs.Empty);
+                Assert.Equal(1, tabs.TabCount);
+
+                Call(page, "MenuItem_Click_OpenFile", new MenuItem { Name = other, Tag = "a.lua" }, EventArgs.Empty);
+                Assert.Equal(2, tabs.TabCount);
+                Assert.Equal("a.lua", tabs.SelectedTab.Text);
+                Assert.Equal("y = 1", ((FastColoredTextBox)tabs.SelectedTab.Controls[0]).Text);
+            }
+        }
+
+        [Fact]
         public void FilesPageComingBackOpensFileAgain()
         {
             using (Form form = new Form { Size = new Size(1000, 700) })

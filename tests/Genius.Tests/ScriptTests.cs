@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using FastColoredTextBoxNS;
 using Genius;
@@ -54,6 +55,73 @@ namespace Genius.Tests
         }
 
         [Fact]
+        public void ScriptPartsSetTheEditorOnTheUIThread()
+        {
+            FormMain.project = NewProject();
+            int uiThread = Thread.CurrentThread.ManagedThreadId;
+            using (LoopbackServer server = new LoopbackServer())
+            {
+                server.ConnectProgram(300);
+                foreach (string part in new[] { "Trigger", "Destroy", "Event" })
+                {
+                    using (Form form = new Form())
+                    {
+                        UserControlScript page = new UserControlScript { scriptPart = part };
+                        FastColoredTextBox tb = EditorTests.Field<FastColoredTextBox>(page, "TB_scriptPage_script");
+                        bool offThread = false;
+                        tb.Invalidated += (s, e) => offThread |= Thread.CurrentThread.ManagedThreadId != uiThread;
+                        form.Controls.Add(page);
+                        form.Show();
+                        EditorTests.PumpUntil(() => tb.Text.StartsWith("function"));
+                        EditorTests.PumpUntil(() => false, 10);
+                        Assert.StartsWith("function", tb.Text);
+                        Assert.False(offThread, part);
+                    }
+                }
+            }
+            Directory.Delete(FormMain.project.projectDir, true);
+        }
+
+        [Fact]
+        public void ScriptPageListsMethodsAfterOneWithoutGroup()
+        {
+            FormMain.project = NewProject();
+            using (LoopbackServer server = new LoopbackServer())
+            using (Form form = new Form())
+            {
+                ClassTCPStructureJSON_TF_LUAFunctions functions = new ClassTCPStructureJSON_TF_LUAFunctions();
+                functions.ListScriptMethods.Add(new ScriptMethod { methodName = "print", parameters = new Dictionary<string, string>() });
+                functions.ListScriptMethods.Add(new ScriptMethod { methodName = "deviceOpen", parameters = new Dictionary<string, string>() });
+                Serve(server, functions);
+                UserControlScript page = new UserControlScript { scriptPart = "Init" };
+                form.Controls.Add(page);
+                form.Show();
+                FastColoredTextBox tb = EditorTests.Field<FastColoredTextBox>(page, "TB_scriptPage_script");
+                EditorTests.PumpUntil(() => tb.Text.StartsWith("function"));
+                EditorTests.PumpUntil(() => false, 10);
+
+                TreeView tree = EditorTests.Field<TreeView>(page, "TV_luaFunctions");
+                Assert.Equal("device", tree.Nodes.Cast<TreeNode>().Single().Text);
+                Assert.Equal("deviceOpen", tree.Nodes[0].Nodes[0].Text);
+            }
+            Directory.Delete(FormMain.project.projectDir, true);
+        }
+
+        /// <summary>
+        /// Makes the server answer the function list request with functions, and connects the program.
+        /// </summary>
+        private static void Serve(LoopbackServer server, ClassTCPStructureJSON_TF_LUAFunctions functions)
+        {
+            server.Reply = (type, msg) => new ClassTCPStructureJSON
+            {
+                Type = ClassTCPPacketTypeJSON.PacketTypeJSON.Response_LUA_Functions,
+                TranferIDStructure = new ClassTCP_Helper().ProcessJSON(msg).TranferIDStructure,
+                TranferJSONObj = functions
+            };
+            server.ConnectProgram();
+        }
+
+        [Fact]
         public void AddFunctionInsertsTheTypedCallAtTheCaret()
         {
             FormMain.project = NewProject();
@@ -62,13 +130,7 @@ namespace Genius.Tests
             {
                 ClassTCPStructureJSON_TF_LUAFunctions functions = new ClassTCPStructureJSON_TF_LUAFunctions();
                 functions.ListScriptMethods.Add(new ScriptMethod { methodName = "deviceSetParams", description = "Sets parameters", parameters = new Dictionary<string, string> { { "name", "string" }, { "value", "int" } } });
-                server.Reply = (type, msg) => new ClassTCPStructureJSON
-                {
-                    Type = ClassTCPPacketTypeJSON.PacketTypeJSON.Response_LUA_Functions,
-                    TranferIDStructure = new ClassTCP_Helper().ProcessJSON(msg).TranferIDStructure,
-                    TranferJSONObj = functions
-                };
-                server.ConnectProgram();
+                Serve(server, functions);
                 UserControlScript page = new UserControlScript { scriptPart = "Init" };
                 form.Controls.Add(page);
                 form.Show();

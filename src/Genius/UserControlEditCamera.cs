@@ -86,82 +86,95 @@ namespace Genius
                 string devType = camera.deviceType;
                 string device = camera.device;
 
-                // The try/catch around this method does not cover code running on this thread.
-                // Grid updates inside it go through Invoke because WinForms controls belong to the
-                // UI thread.
+                // The try/catch around this method does not cover code running on this thread, so
+                // the thread has its own. Grid updates inside it go through Invoke because WinForms
+                // controls belong to the UI thread.
                 new Thread(() =>
                 {
-                    //stops all annotation devices, clears all device data
-                    ClassWorkflowManagement.Instance.ScriptDestroy();                    
-
-                    // The init result is only logged. The steps below run whether it succeeded or
-                    // not.
-                    bool init = ClassWorkflowManagement.Instance.StreamInitAndStart(devType, device, Properties.Settings.Default["annotation_stream_ip"].ToString(), 5000,FormMain.project.cameras[0].cameraParamsStartTCP);
-                    Console.WriteLine("Open_Click: initandstart:" + init.ToString()); ;
-
-                    //cameraParameter aus json in tabelle eintragen
-                    if (DGV_cameraParams.InvokeRequired)
+                    try
                     {
-                        DGV_cameraParams.Invoke(new Action(() => { DGV_cameraParams.Rows.Clear(); }));
-                    }
-                    else
-                    {
-                        DGV_cameraParams.Rows.Clear();
-                    }
+                        //stops all annotation devices, clears all device data
+                        ClassWorkflowManagement.Instance.ScriptDestroy();                    
+
+                        // A stream that did not start gets no parameters, and the page goes back to
+                        // its stopped state.
+                        bool init = ClassWorkflowManagement.Instance.StreamInitAndStart(devType, device, Properties.Settings.Default["annotation_stream_ip"].ToString(), 5000,FormMain.project.cameras[0].cameraParamsStartTCP);
+                        Console.WriteLine("Open_Click: initandstart:" + init.ToString()); ;
+                        if (!init)
+                        {
+                            this.Invoke(new Action(() =>
+                            {
+                                BTN_stopStreaming_Click(this, EventArgs.Empty);
+                                MessageBox.Show("Cant open Stream on Server", "Stream Error", MessageBoxButtons.OK);
+                            }));
+                            return;
+                        }
+
+                        //cameraParameter aus json in tabelle eintragen
+                        if (DGV_cameraParams.InvokeRequired)
+                        {
+                            DGV_cameraParams.Invoke(new Action(() => { DGV_cameraParams.Rows.Clear(); }));
+                        }
+                        else
+                        {
+                            DGV_cameraParams.Rows.Clear();
+                        }
 
                     
 
-                    // The device is queried only when the project holds no runtime parameters yet.
-                    // Otherwise the stored list is shown as is.
-                    if (FormMain.project.cameras[0].cameraParamsTCP.Count < 1)
-                    {
-                        List<ClassTCPStructureJSON_TF_DevicesParameter> runparams = ClassWorkflowManagement.Instance.GetConnectedDeviceParameter(camera.deviceType, camera.device);
-
-                        if (runparams != null)
+                        // The device is queried only when the project holds no runtime parameters yet.
+                        // Otherwise the stored list is shown as is.
+                        if (FormMain.project.cameras[0].cameraParamsTCP.Count < 1)
                         {
-                            FormMain.project.cameras[0].cameraParamsTCP = runparams;
-                            for (int i = 0; i < runparams.Count; i++)
+                            List<ClassTCPStructureJSON_TF_DevicesParameter> runparams = ClassWorkflowManagement.Instance.GetConnectedDeviceParameter(camera.deviceType, camera.device);
+
+                            if (runparams != null)
                             {
+                                FormMain.project.cameras[0].cameraParamsTCP = runparams;
+                                for (int i = 0; i < runparams.Count; i++)
+                                {
+                                    if (DGV_cameraParams.InvokeRequired)
+                                    {
+                                        // The lambda captures the loop variable i. This is correct
+                                        // only because Invoke blocks until the lambda has run, before
+                                        // i increments. BeginInvoke would read a later i.
+                                        DGV_cameraParams.Invoke(new Action(() => { DGV_cameraParams.Rows.Add(new object[] { runparams[i].ParaName, runparams[i].ParaValue }); }));
+                                    }
+                                    else
+                                    {
+                                        DGV_cameraParams.Rows.Add(new object[] { runparams[i].ParaName, runparams[i].ParaValue });
+                                    }
+                                }
+
+
+                            }
+                        }
+
+                        else
+                        {
+                            // DGV_cameraParams_CellValueChanged replaces the project's list while the
+                            // rows are added, so the loop runs over the list as it was before.
+                            List<ClassTCPStructureJSON_TF_DevicesParameter> stored = FormMain.project.cameras[0].cameraParamsTCP;
+                            for (int i = 0; i < stored.Count; i++)
+                            {
+
                                 if (DGV_cameraParams.InvokeRequired)
                                 {
-                                    // The lambda captures the loop variable i. This is correct
-                                    // only because Invoke blocks until the lambda has run, before
-                                    // i increments. BeginInvoke would read a later i.
-                                    DGV_cameraParams.Invoke(new Action(() => { DGV_cameraParams.Rows.Add(new object[] { runparams[i].ParaName, runparams[i].ParaValue }); }));
+                                    // Same rule as above: Invoke is synchronous, so the captured i is
+                                    // still the current index.
+                                    DGV_cameraParams.Invoke(new Action(() => { DGV_cameraParams.Rows.Add(new object[] { stored[i].ParaName, stored[i].ParaValue }); }));
                                 }
                                 else
                                 {
-                                    DGV_cameraParams.Rows.Add(new object[] { runparams[i].ParaName, runparams[i].ParaValue });
+                                    DGV_cameraParams.Rows.Add(new object[] { stored[i].ParaName, stored[i].ParaValue });
                                 }
                             }
-
-
                         }
+                        // The list shown in the grid is sent back to the device, whether it was just
+                        // read from the device or taken from the project.
+                        ClassWorkflowManagement.Instance.SetConnectedDeviceParameter(FormMain.project.cameras[0].deviceType, FormMain.project.cameras[0].device, FormMain.project.cameras[0].cameraParamsTCP);
                     }
-
-                    else
-                    {
-                        // DGV_cameraParams_CellValueChanged replaces the project's list while the
-                        // rows are added, so the loop runs over the list as it was before.
-                        List<ClassTCPStructureJSON_TF_DevicesParameter> stored = FormMain.project.cameras[0].cameraParamsTCP;
-                        for (int i = 0; i < stored.Count; i++)
-                        {
-
-                            if (DGV_cameraParams.InvokeRequired)
-                            {
-                                // Same rule as above: Invoke is synchronous, so the captured i is
-                                // still the current index.
-                                DGV_cameraParams.Invoke(new Action(() => { DGV_cameraParams.Rows.Add(new object[] { stored[i].ParaName, stored[i].ParaValue }); }));
-                            }
-                            else
-                            {
-                                DGV_cameraParams.Rows.Add(new object[] { stored[i].ParaName, stored[i].ParaValue });
-                            }
-                        }
-                    }
-                    // The list shown in the grid is sent back to the device, whether it was just
-                    // read from the device or taken from the project.
-                    ClassWorkflowManagement.Instance.SetConnectedDeviceParameter(FormMain.project.cameras[0].deviceType, FormMain.project.cameras[0].device, FormMain.project.cameras[0].cameraParamsTCP);
+                    catch (Exception) { return; }
                 }).Start();
                 // The buttons switch as soon as the thread starts, not when the stream is ready.
                 BTN_openAnnotation.Enabled = false;
@@ -194,14 +207,14 @@ namespace Genius
                 string deviceString = TB_device.Text;
 
                 List<ClassTCPStructureJSON_TF_DevicesParameter> parameters = new List<ClassTCPStructureJSON_TF_DevicesParameter>();
-                // Every grid row is read. A cell whose Value is null throws, and the catch then
-                // skips both the save and the send.
+                // Every grid row is read. A cleared value cell, whose Value can be null, is read as
+                // an empty value.
                 for (int x = 0; x < DGV_cameraParams.Rows.Count; x++)
                 {
                     ClassTCPStructureJSON_TF_DevicesParameter param = new ClassTCPStructureJSON_TF_DevicesParameter();
                     param.ParaName = DGV_cameraParams[0, x].Value.ToString();
                     param.ParaType = "None";
-                    param.ParaValue = DGV_cameraParams[1, x].Value.ToString();
+                    param.ParaValue = Convert.ToString(DGV_cameraParams[1, x].Value);
                     parameters.Add(param);
                 }
                 // The two update buttons pass null in opposite slots: this one passes runtime
@@ -215,7 +228,11 @@ namespace Genius
                 
 
             }
-            catch (Exception) { return; }
+            catch (Exception)
+            {
+                MessageBox.Show("Could not save camera parameters", "Saving Error", MessageBoxButtons.OK);
+                return;
+            }
         }
 
         /// <summary>
@@ -259,7 +276,7 @@ namespace Genius
                         ClassTCPStructureJSON_TF_DevicesParameter param = new ClassTCPStructureJSON_TF_DevicesParameter();
                         param.ParaName = DGV_startParams[0, x].Value.ToString();
                         param.ParaType = DGV_startParams[1, x].Value.ToString();
-                        param.ParaValue = DGV_startParams[2, x].Value.ToString();
+                        param.ParaValue = Convert.ToString(DGV_startParams[2, x].Value);
                         parameters.Add(param);
                     }
                     camera.cameraParamsStartTCP = parameters;
@@ -282,13 +299,17 @@ namespace Genius
                     ClassTCPStructureJSON_TF_DevicesParameter param = new ClassTCPStructureJSON_TF_DevicesParameter();
                     param.ParaName = DGV_startParams[0, x].Value.ToString();
                     param.ParaType = DGV_startParams[1, x].Value.ToString();
-                    param.ParaValue = DGV_startParams[2, x].Value.ToString();
+                    param.ParaValue = Convert.ToString(DGV_startParams[2, x].Value);
                     parameters.Add(param);
                 }
                 FormMain.project.updateCamera(FormMain.project.cameras[0], FormMain.project.cameras[0].deviceType, FormMain.project.cameras[0].device, FormMain.project.cameras[0].deviceName, parameters, null);
                 FormMain.project.saveProject();
             }
-            catch (Exception) { return; }
+            catch (Exception)
+            {
+                MessageBox.Show("Could not save camera start parameters", "Saving Error", MessageBoxButtons.OK);
+                return;
+            }
         }
 
         /// <summary>
@@ -310,7 +331,7 @@ namespace Genius
                         // ParaType is left empty here, while the runtime Update button writes
                         // "None".
                         param.ParaType = "";
-                        param.ParaValue = DGV_cameraParams[1, x].Value.ToString();
+                        param.ParaValue = Convert.ToString(DGV_cameraParams[1, x].Value);
                         parameters.Add(param);
                     }
                     camera.cameraParamsTCP = parameters;

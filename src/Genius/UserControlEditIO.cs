@@ -45,10 +45,11 @@ namespace Genius
                     for (int j = 0; j < ioInterface.parameters.Count; j++)
                     {
                         // Matching is by name, not row order, so a row updates every parameter
-                        // with that name; if two rows share a name, the later row wins.
+                        // with that name; if two rows share a name, the later row wins. A cleared
+                        // value cell, whose Value can be null, gives an empty value.
                         if (DGV_IOParameters[0, i].Value.ToString() == ioInterface.parameters[j].name)
                         {
-                            ioInterface.parameters[j].value = DGV_IOParameters[1, i].Value.ToString();
+                            ioInterface.parameters[j].value = Convert.ToString(DGV_IOParameters[1, i].Value);
                         }
                     }
                 }
@@ -57,7 +58,7 @@ namespace Genius
             }
             catch (Exception)
             {
-
+                MessageBox.Show("Could not save interface parameters", "Saving Error", MessageBoxButtons.OK);
             }
         }
 

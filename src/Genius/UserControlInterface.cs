@@ -29,6 +29,8 @@ namespace Genius
 
         private string[] deviceTypes;
         private List<string> ioTypes;
+        // Counts the parameter fetches; only the latest one may fill DGV_IOParams.
+        private int paramsRequest;
 
         public UserControlInterface () => InitializeComponent();
 
@@ -53,25 +55,24 @@ namespace Genius
         private string getIOName(string name)
         {
             // The loop keeps going with the updated name, so later entries are checked against the
-            // new candidate. With "Timer" and "Timer_1" stored in that order, "Timer" yields
-            // "Timer_2".
+            // new candidate, and the recursive call checks it against the earlier ones. With
+            // "Timer" and "Timer_1" stored in either order, "Timer" yields "Timer_2".
             for (int i = 0; i < FormMain.project.interfaces.Count; i++)
             {
                 if (FormMain.project.interfaces[i].deviceName == name)
                 {
-                    if (name.Contains('_'))
+                    if (name.Contains('_') && int.TryParse(name.Substring(name.LastIndexOf('_') + 1), out int a))
                     {
-                        // Only the one character after the first '_' is read as the counter, and
-                        // Replace swaps every occurrence of that digit in the name. "Timer_1"
-                        // becomes "Timer_2", and "A1_1" becomes "A2_2". A non-digit after '_', or
-                        // '_' as the last character, throws.
-                        int a = int.Parse(name.Substring(name.IndexOf('_') + 1, 1));
-                        name = name.Replace(a.ToString(), (a + 1).ToString());
-                        this.getIOName(name);
+                        // The number after the last '_' is the counter, and only it is raised.
+                        // "Timer_1" becomes "Timer_2", and "A1_1" becomes "A1_2". A name whose
+                        // last '_' is not followed by a number gets "_1" like any other.
+                        name = name.Substring(0, name.LastIndexOf('_') + 1) + (a + 1).ToString();
+                        name = this.getIOName(name);
                     }
                     else
                     {
                         name += "_1";
+                        name = this.getIOName(name);
                     }
                 }
             }
@@ -103,10 +104,10 @@ namespace Genius
                     for (int i = 0; i < DGV_IOParams.Rows.Count; i++)
                     {
                         ClassProject.InterfaceParameter dto = new ClassProject.InterfaceParameter();
-                        // A cell with a null Value throws here, and the whole add falls into the
-                        // catch after the earlier override has already removed the old interface.
+                        // A parameter the server sends without a type has a null Value, which
+                        // becomes an empty type.
                         dto.name = DGV_IOParams[0, i].Value.ToString();
-                        dto.type = DGV_IOParams[1, i].Value.ToString();
+                        dto.type = Convert.ToString(DGV_IOParams[1, i].Value);
                         dto.value = "Not Set";
                         // Timer interfaces start with a value of 1000 for every parameter, and all
                         // other types start as "Not Set".
@@ -146,6 +147,7 @@ namespace Genius
                 catch (Exception)
                 {
                     FormMain.interfaceDone = false;
+                    MessageBox.Show("Could not create the interface " + name + ".", "Error", MessageBoxButtons.OK);
                 }
                 // Runs after both success and failure, so it replaces the value set in the catch.
                 FormMain.interfaceDone = FormMain.project.getInterfacesDone();
@@ -174,109 +176,114 @@ namespace Genius
             string device = this.CB_cameraPage_devices.Text;
             string name = this.TB_cameraPage_modelName.Text;
 
-            // Only an exception thrown while starting the thread reaches this catch; exceptions
-            // inside the worker do not.
+            // Only an exception thrown while starting the thread reaches this catch; the worker has
+            // its own.
             try
             {
                 
                 (new Thread(() =>
                 {
-                    List<TCP.ClassTCPStructureJSON_TF_DevicesParameter> list = ClassWorkflowManagement.Instance.GetConnectedDeviceParameterStart(type, device);
-                    // A null result becomes an empty list, so createCamera always receives a list.
-                    if(list == null)
+                    try
                     {
-                        list = new List<TCP.ClassTCPStructureJSON_TF_DevicesParameter>();
-                    }
-                    FormMain.project.createCamera(type, device, name, list, null);
-                    FormMain.project.saveProject();
-                    // Each control is updated through Invoke when needed, since this code runs on
-                    // the worker thread.
-                    if (this.TB_cameraPage_modelName.InvokeRequired)
-                    {
-                        this.TB_cameraPage_modelName.Invoke(new Action(() =>
+                        List<TCP.ClassTCPStructureJSON_TF_DevicesParameter> list = ClassWorkflowManagement.Instance.GetConnectedDeviceParameterStart(type, device);
+                        // A null result becomes an empty list, so createCamera always receives a list.
+                        if(list == null)
+                        {
+                            list = new List<TCP.ClassTCPStructureJSON_TF_DevicesParameter>();
+                        }
+                        FormMain.project.createCamera(type, device, name, list, null);
+                        FormMain.project.saveProject();
+                        FormMain.interfaceDone = FormMain.project.getInterfacesDone();
+                        // Each control is updated through Invoke when needed, since this code runs on
+                        // the worker thread.
+                        if (this.TB_cameraPage_modelName.InvokeRequired)
+                        {
+                            this.TB_cameraPage_modelName.Invoke(new Action(() =>
+                            {
+                                this.TB_cameraPage_modelName.Text = "";
+                        
+                            }));
+                        }
+                        else
                         {
                             this.TB_cameraPage_modelName.Text = "";
-                        
-                        }));
-                    }
-                    else
-                    {
-                        this.TB_cameraPage_modelName.Text = "";
-                    }
-                    if (this.CB_cameraPage_devices.InvokeRequired)
-                    {
-                        this.CB_cameraPage_devices.Invoke(new Action(() =>
+                        }
+                        if (this.CB_cameraPage_devices.InvokeRequired)
+                        {
+                            this.CB_cameraPage_devices.Invoke(new Action(() =>
+                            {
+                                this.CB_cameraPage_devices.Text = "";
+                            }));
+                        }
+                        else
                         {
                             this.CB_cameraPage_devices.Text = "";
-                        }));
-                    }
-                    else
-                    {
-                        this.CB_cameraPage_devices.Text = "";
-                    }
-                    if (this.CB_interfacePage_deviceType.InvokeRequired)
-                    {
-                        this.CB_interfacePage_deviceType.Invoke(new Action(() =>
+                        }
+                        if (this.CB_interfacePage_deviceType.InvokeRequired)
+                        {
+                            this.CB_interfacePage_deviceType.Invoke(new Action(() =>
+                            {
+                                this.CB_interfacePage_deviceType.Text = "";
+                            }));
+                        }
+                        else
                         {
                             this.CB_interfacePage_deviceType.Text = "";
-                        }));
-                    }
-                    else
-                    {
-                        this.CB_interfacePage_deviceType.Text = "";
-                    }
-                    if (this.InvokeRequired)
-                    {
-                        this.Invoke(new Action(() =>
+                        }
+                        if (this.InvokeRequired)
+                        {
+                            this.Invoke(new Action(() =>
+                            {
+                                LBL_camera_addSuccess.Visible = true;
+                            }));
+                        }
+                        else
                         {
                             LBL_camera_addSuccess.Visible = true;
-                        }));
-                    }
-                    else
-                    {
-                        LBL_camera_addSuccess.Visible = true;
-                    }
-                    for (int i = 0; i < _mainMenu.Controls.Count; i++)
-                    {
-                        if (_mainMenu.Controls[i].Name == "BTN_mainMenu_interfaces")
+                        }
+                        for (int i = 0; i < _mainMenu.Controls.Count; i++)
                         {
-                            Button btn = (_mainMenu.Controls[i] as Button);
-                            if (btn.InvokeRequired)
+                            if (_mainMenu.Controls[i].Name == "BTN_mainMenu_interfaces")
                             {
-                                btn.Invoke(new Action(() =>
+                                Button btn = (_mainMenu.Controls[i] as Button);
+                                if (btn.InvokeRequired)
+                                {
+                                    btn.Invoke(new Action(() =>
+                                    {
+                                        btn.PerformClick();
+                                    }));
+                                }
+                                else
                                 {
                                     btn.PerformClick();
-                                }));
-                            }
-                            else
-                            {
-                                btn.PerformClick();
-                            }
+                                }
 
+                            }
                         }
-                    }
-                    for (int i = 0; i < _submenu.Controls.Count; i++)
-                    {
-                        if (_submenu.Controls[i].Text ==name)
+                        for (int i = 0; i < _submenu.Controls.Count; i++)
                         {
-                            Button btn = (_submenu.Controls[i] as Button);
-                            if (btn.InvokeRequired)
+                            if (_submenu.Controls[i].Text ==name)
                             {
-                                btn.Invoke(new Action(() =>
+                                Button btn = (_submenu.Controls[i] as Button);
+                                if (btn.InvokeRequired)
+                                {
+                                    btn.Invoke(new Action(() =>
+                                    {
+                                        btn.PerformClick();
+                                    }));
+                                }
+                                else
                                 {
                                     btn.PerformClick();
-                                }));
-                            }
-                            else
-                            {
-                                btn.PerformClick();
+                                }
                             }
                         }
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.Show("Could not create the camera " + name + ".", "Error", MessageBoxButtons.OK);
                     }
                 })).Start();
-                // Runs right after the worker starts and does not wait for it, so it can read the
-                // project before the camera is added.
-                FormMain.interfaceDone = FormMain.project.getInterfacesDone();
 
             }
             catch (Exception) { }
@@ -291,6 +298,7 @@ namespace Genius
                 // Old rows are cleared on the UI thread before the worker adds the rows for the
                 // new type.
                 this.DGV_IOParams.Rows.Clear();
+                int request = ++this.paramsRequest;
                 if (type != "")
                 {
                     (new Thread(() =>
@@ -301,15 +309,19 @@ namespace Genius
                             foreach (var pair in t.ParameterAsStr)
                             {
                                 // Each parameter row is marshalled separately, in the order the
-                                // server's pairs enumerate.
+                                // server's pairs enumerate. A fetch for a type chosen earlier adds
+                                // nothing once another type was chosen.
                                 if (this.InvokeRequired)
                                 {
                                     this.Invoke(new Action(() =>
                                     {
-                                        DGV_IOParams.Rows.Add(new object[] { pair.Key, pair.Value });
+                                        if (request == this.paramsRequest)
+                                        {
+                                            DGV_IOParams.Rows.Add(new object[] { pair.Key, pair.Value });
+                                        }
                                     }));
                                 }
-                                else
+                                else if (request == this.paramsRequest)
                                 {
                                     DGV_IOParams.Rows.Add(new object[] { pair.Key, pair.Value });
                                 }
@@ -345,6 +357,10 @@ namespace Genius
             };
             t.Elapsed += new ElapsedEventHandler(this.regularCheckElapsed);
             t.Start();
+            // FormMain takes a page it leaves out of its panel without disposing it, so the timer
+            // runs only while the page is in a panel, and it is released with the page.
+            this.ParentChanged += (o, args) => t.Enabled = this.Parent != null;
+            this.Disposed += (o, args) => t.Dispose();
             try
             {
                 (new Thread(() =>

@@ -26,6 +26,12 @@ namespace Genius.Tests
         private readonly List<ClassTCPStructureJSON> requests = new List<ClassTCPStructureJSON>();
         private readonly string workDir = Path.Combine(Path.GetTempPath(), "genius_if_" + Guid.NewGuid().ToString("N"));
         private readonly FormMain form = new FormMain();
+        // The parameters (name -> type) the server gives for each IO type.
+        private readonly Dictionary<string, Dictionary<string, string>> ioParams = new Dictionary<string, Dictionary<string, string>>
+        {
+            { "Timer", new Dictionary<string, string> { { "Interval", "int" } } },
+            { "DigitalOut", new Dictionary<string, string> { { "Pin", "int" }, { "State", "bool" } } }
+        };
 
         public InterfaceTests()
         {
@@ -71,7 +77,8 @@ namespace Genius.Tests
                     break;
                 case ClassTCPPacketTypeJSON.PacketTypeJSON.IOSingle:
                     reply.Type = ClassTCPPacketTypeJSON.PacketTypeJSON.Response_IO_Single;
-                    reply.TranferJSONObj = new ClassTCPStructureJSON_TF_IOSinlge { IOName = "Timer", ParameterAsStr = new Dictionary<string, string> { { "Interval", "int" } } };
+                    string io = (string)((JObject)request.TranferJSONObj)["IOName"];
+                    reply.TranferJSONObj = new ClassTCPStructureJSON_TF_IOSinlge { IOName = io, ParameterAsStr = ioParams[io] };
                     break;
                 case ClassTCPPacketTypeJSON.PacketTypeJSON.Devices:
                     devices.DevicesConnected = new[] { "cam0" };
@@ -163,6 +170,39 @@ namespace Genius.Tests
         }
 
         [Fact]
+        public void AddInterfaceWithUntypedParameterIsSaved()
+        {
+            ioParams["Timer"]["Interval"] = null;
+            addInterface();
+
+            XElement xml = XElement.Load(workDir + "/projects/P/interfaces/interface/Timer/Genius_interface.xml");
+            Assert.Equal("", xml.Descendants("interface_parameter_0_type").Single().Value);
+        }
+
+        [Fact]
+        public void ChoosingTwoTypesQuicklyShowsOnlyTheLastTypesParameters()
+        {
+            UserControlInterface page = mainView<UserControlInterface>();
+            ComboBox types = field<ComboBox>(page, "CB_IOTypes");
+            DataGridView grid = field<DataGridView>(page, "DGV_IOParams");
+            waitFor(() => types.Items.Count == 2);
+            types.SelectedItem = "Timer";
+            types.SelectedItem = "DigitalOut";
+            waitFor(() =>
+            {
+                lock (requests)
+                    return requests.Count(r => r.Type == ClassTCPPacketTypeJSON.PacketTypeJSON.IOSingle) == 2 && grid.Rows.Count >= 2;
+            });
+            for (int i = 0; i < 40; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(25);
+            }
+
+            Assert.Equal(new[] { "Pin", "State" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+        }
+
+        [Fact]
         public void EditedInterfaceValueIsSaved()
         {
             addInterface();
@@ -171,6 +211,17 @@ namespace Genius.Tests
             field<Button>(edit, "BTN_updateIO").PerformClick();
 
             Assert.Equal("250", XElement.Load(workDir + "/projects/P/interfaces/interface/Timer/Genius_interface.xml").Descendants("interface_parameter_0_value").Single().Value);
+        }
+
+        [Fact]
+        public void ClearedInterfaceValueIsSaved()
+        {
+            addInterface();
+            UserControlEditIO edit = mainView<UserControlEditIO>();
+            field<DataGridView>(edit, "DGV_IOParameters")[1, 0].Value = null;
+            field<Button>(edit, "BTN_updateIO").PerformClick();
+
+            Assert.Equal("", XElement.Load(workDir + "/projects/P/interfaces/interface/Timer/Genius_interface.xml").Descendants("interface_parameter_0_value").Single().Value);
         }
 
         [Fact]

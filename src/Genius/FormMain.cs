@@ -590,6 +590,8 @@ namespace Genius
                 // one-digit number roughly in the middle of the 50-pixel circle. The text is
                 // left-aligned from that point.
                 gfx.DrawString((i+1).ToString(), ft, blackFill, circleLeftOffset + radius/1.5f, circleTopOffset + radius/2);
+                blackFill.Dispose();
+                ft.Dispose();
                 
                 if (i > 0)
                 {
@@ -604,6 +606,9 @@ namespace Genius
                     gfx.DrawLine(lastPen, circleLeftOffset - circleGap, circleTopOffset + radius, circleLeftOffset, circleTopOffset + radius);
                 }
             }
+            bluePen.Dispose();
+            greyPen.Dispose();
+            blueBrush.Dispose();
         }
 
         private void FormMain_Resize(object sender, EventArgs e)
@@ -815,6 +820,7 @@ namespace Genius
                 if (project.cameras[i].deviceName == (clickedMenu.Name))
                 {
                     project.cameras.RemoveAt(i);
+                    i--;
                 }
             }
 
@@ -832,6 +838,7 @@ namespace Genius
                 if (project.interfaces[i].deviceName == (clickedMenu.Name))
                 {
                     project.interfaces.RemoveAt(i);
+                    i--;
                 }
             }
 

@@ -122,17 +122,17 @@ namespace Genius
                 }
             }
 
-            // Items are appended, not cleared, so each call adds the adapter list again.
+            // Items are cleared first, so each call lists the adapters once.
+            this.CB_annotationStreamIP.Items.Clear();
             this.CB_annotationStreamIP.Items.AddRange(allNetworkAdapterRunning.ToArray());
 
             int i = 0;
             foreach (string item in this.CB_annotationStreamIP.Items)
             {
-                if (item.Contains(Properties.Settings.Default["annotation_stream_ip"].ToString()))
+                if (item.EndsWith(" // " + Properties.Settings.Default["annotation_stream_ip"].ToString()))
                 {
-                    // The loop does not stop at a match, so the last item containing the saved
-                    // address is selected. Setting SelectedIndex raises SelectedIndexChanged,
-                    // which overwrites the manual box.
+                    // Only an item whose address equals the saved address is selected. Setting
+                    // SelectedIndex raises SelectedIndexChanged, which overwrites the manual box.
                     this.CB_annotationStreamIP.SelectedIndex = i;
                 }
 
@@ -150,11 +150,12 @@ namespace Genius
         {
             try
             {
-                FolderBrowserDialog fbd = new FolderBrowserDialog();
-
-                if (fbd.ShowDialog() == DialogResult.OK)
+                using (FolderBrowserDialog fbd = new FolderBrowserDialog())
                 {
-                    this.TB_annotationWorkingDir.Text = fbd.SelectedPath;
+                    if (fbd.ShowDialog() == DialogResult.OK)
+                    {
+                        this.TB_annotationWorkingDir.Text = fbd.SelectedPath;
+                    }
                 }
             }
 
@@ -168,12 +169,13 @@ namespace Genius
         {
             try
             {
-                OpenFileDialog ofd = new OpenFileDialog();
-
-                if (ofd.ShowDialog() == DialogResult.OK)
+                using (OpenFileDialog ofd = new OpenFileDialog())
                 {
-                    // Only the file name is kept; the folder comes from the working directory box.
-                    this.TB_annotationFileName.Text = ofd.SafeFileName;
+                    if (ofd.ShowDialog() == DialogResult.OK)
+                    {
+                        // Only the file name is kept; the folder comes from the working directory box.
+                        this.TB_annotationFileName.Text = ofd.SafeFileName;
+                    }
                 }
             }
 

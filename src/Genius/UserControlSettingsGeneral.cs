@@ -50,7 +50,7 @@ namespace Genius
                 doSave = true;
 
                 //check tb_general_serverPort for letters
-                if (Regex.IsMatch(TB_general_serverPort.Text, "[^0-9]"))
+                if (!Regex.IsMatch(TB_general_serverPort.Text, "^[0-9]+$"))
                 {
                     MessageBox.Show("Please enter only numbers.", "Server Port");
                     doSave = false;
@@ -69,9 +69,8 @@ namespace Genius
                 {
                     //Update settings
                     Properties.Settings.Default["ip"] = TB_general_serverSettings.Text;
-                    // The digit check lets an empty string through, so an empty port reaches
-                    // int.Parse and throws after "ip" is already set in memory. MaxLength 5 keeps
-                    // the value at most 99999, so it cannot overflow int.
+                    // The digit check needs at least one digit, and MaxLength 5 keeps the value
+                    // at most 99999, so int.Parse cannot throw here.
                     Properties.Settings.Default["port"] = int.Parse(TB_general_serverPort.Text);
 
                     Properties.Settings.Default.Save();
@@ -175,11 +174,11 @@ namespace Genius
             try
             {
                 //save new ip and port
-                Genius.Properties.Settings.Default["ip"] = TB_general_serverSettings.Text;
-                // int.Parse throws on an empty or non-digit port, which lands in the catch after
-                // "ip" has already been overwritten in memory. Nothing here calls Settings.Save(),
-                // so these values last only until the next save() or restart.
+                // int.Parse throws on an empty or non-digit port, which lands in the catch before
+                // either value is changed. Nothing here calls Settings.Save(), so these values
+                // last only until the next save() or restart.
                 Genius.Properties.Settings.Default["port"] = int.Parse(TB_general_serverPort.Text);
+                Genius.Properties.Settings.Default["ip"] = TB_general_serverSettings.Text;
                 //reinit connection
                 ClassWorkflowManagement.Instance.TCPGeniusClient_StopDestroyNull();
                 // Both 100 ms waits block the UI thread, so the Orange or Blue colour is replaced

@@ -47,9 +47,10 @@ namespace Genius
 
                 if (tmpProjects.Length != 0)
                 {
-                    // The button is only switched on here. With zero projects it keeps whatever
-                    // state it had before.
+                    // The buttons are only switched on here. With zero projects they keep whatever
+                    // state they had before.
                     BTN_welcome_continue.Enabled = true;
+                    BTN_deleteProject.Enabled = true;
 
                 }
 
@@ -79,8 +80,8 @@ namespace Genius
         }
 
         /// <summary>
-        /// Runs once when the page loads. Any exception is swallowed, so a failed listing leaves
-        /// the designer defaults: an empty list and a disabled load button.
+        /// Runs once when the page loads. A failed listing is reported and leaves the designer
+        /// defaults: an empty list and disabled load and delete buttons.
         /// </summary>
         private void UserControlWelcomePage_Load(object sender, EventArgs e)
         {
@@ -91,8 +92,7 @@ namespace Genius
                 // Created once and reused as the next page after a project is loaded or created.
                 helpPicturesUC = new UserControlHelpPictures();
 
-                // The designer starts this button disabled.
-                BTN_deleteProject.Enabled = true;
+                // The designer starts the load and delete buttons disabled.
                 if (Directory.Exists(Settings.Default.working_dir + "\\projects"))
                 {
                     string[] tmpProjects =
@@ -110,6 +110,7 @@ namespace Genius
                     if(tmpProjects.Length != 0)
                     {
                         BTN_welcome_continue.Enabled = true;
+                        BTN_deleteProject.Enabled = true;
 
                     }
 
@@ -128,7 +129,7 @@ namespace Genius
 
             catch (Exception ex)
             {
-
+                MessageBox.Show("Could not list projects: " + ex.Message, "Load Project", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             
         }
@@ -202,7 +203,8 @@ namespace Genius
             }
             catch (Exception ex)
             {
-
+                Cursor = Cursors.Default;
+                MessageBox.Show("Could not load project: " + ex.Message, "Load Project", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -247,9 +249,10 @@ namespace Genius
                         }
                         else
                         {
-                            // Unlike the other listings, this one also disables the load button
-                            // when no project remains.
+                            // Unlike the other listings, this one also disables the load and
+                            // delete buttons when no project remains.
                             BTN_welcome_continue.Enabled = false;
+                            BTN_deleteProject.Enabled = false;
                         }
 
                         if (tmpProjects.Length == 0)
@@ -290,7 +293,8 @@ namespace Genius
             }
             catch (Exception ex)
             {
-
+                Cursor = Cursors.Default;
+                MessageBox.Show("Could not delete project: " + ex.Message, "Delete Project", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -322,10 +326,10 @@ namespace Genius
                             return;
                         }
 
+                        Directory.Delete(projectsPath + "/" + projectNameFormated, true);
+
                         //remove old project from annotation
                         Cursor = Cursors.WaitCursor;
-                        // Only the annotation entry is removed here. This method does not delete
-                        // the existing folder.
                         bool returnAnnoRemove = ClassAnnotationManager.getInstance().projectRemove(projectNameFormated);
                         Cursor = Cursors.Default;
 
@@ -345,6 +349,9 @@ namespace Genius
                         FormMain.project = project;
                         FormMain.project.createProjectDirectorys(FormMain.projectName);
                         FormMain.project.loadProject(FormMain.projectName);
+                        FormMain.screenDone = FormMain.project.getScreenDone();
+                        FormMain.interfaceDone = FormMain.project.getInterfacesDone();
+                        FormMain.scriptDone = FormMain.checkScript();
                     }
 
                     for (int i = 0; i < this._mainManu.Controls.Count; i++)
@@ -380,7 +387,8 @@ namespace Genius
 
             catch (Exception ex)
             {
-
+                Cursor = Cursors.Default;
+                MessageBox.Show("Could not create project: " + ex.Message, "Create Project", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -448,13 +456,20 @@ namespace Genius
                         //update database
                         Cursor = Cursors.WaitCursor;
                         ClassAnnotationManager.getInstance().setAnnotationZipDirectory(Settings.Default.working_dir + "/projects/" + selectedName + "/Annotation/data/gen/");
-                        ClassAnnotationManager.getInstance().projectUpdate(selectedName, true);
+                        bool returnAnnoUpdate = ClassAnnotationManager.getInstance().projectUpdate(selectedName, true);
                         Cursor = Cursors.Default;
 
                         // The list is refreshed only after a successful extraction.
                         refreshLoadProjekt();
 
-                        MessageBox.Show("Import succesfull");
+                        if (!returnAnnoUpdate)
+                        {
+                            MessageBox.Show("Could not add project to annotation.", "Annotation failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
+                        else
+                        {
+                            MessageBox.Show("Import succesfull");
+                        }
                     }
                 }
             }

@@ -222,6 +222,35 @@ namespace Genius.Tests
         }
 
         [Fact]
+        public void CreateProject_ThatFailsSaysWhy()
+        {
+            Start();
+            Answer("OK");
+            CreateProject(new string('a', 300));
+
+            Assert.StartsWith("Could not create project", _said.Single());
+        }
+
+        [Fact]
+        public void CreateProject_AfterLoadingAnotherStartsWithNoStepDone()
+        {
+            Directory.CreateDirectory(Projects("alpha/scripts"));
+            foreach (string part in new[] { "init", "trigger", "destroy", "event" })
+            {
+                File.WriteAllText(Projects("alpha/scripts/opdra_" + part + ".osf"), "");
+            }
+            Start();
+            Select("alpha");
+            Click(Welcome(), "BTN_welcome_continue");
+            Assert.True(FormMain.scriptDone);
+            Answer("Yes");
+            Click(_form, "BTN_mainMenu_Project");
+            CreateProject("beta");
+
+            Assert.False(FormMain.scriptDone);
+        }
+
+        [Fact]
         public void LoadProject_ListsFolderNamesAndOpensTheSelected()
         {
             Directory.CreateDirectory(Projects("alpha"));
@@ -238,6 +267,20 @@ namespace Genius.Tests
         }
 
         [Fact]
+        public void LoadProject_ThatFailsSaysWhy()
+        {
+            Directory.CreateDirectory(Projects("beta"));
+            // A file where the project's scripts folder belongs.
+            File.WriteAllText(Projects("beta/scripts"), "");
+            Start();
+            Answer("OK");
+            Click(Welcome(), "BTN_welcome_continue");
+
+            Assert.StartsWith("Could not load project", _said.Single());
+            Assert.IsType<UserControlWelcomePage>(MainView());
+        }
+
+        [Fact]
         public void DeleteProject_RemovesTheSelectedFolder()
         {
             Directory.CreateDirectory(Projects("alpha"));
@@ -249,6 +292,32 @@ namespace Genius.Tests
 
             Assert.False(Directory.Exists(Projects("beta")));
             Assert.Equal(new[] { "alpha" }, Listed());
+        }
+
+        [Fact]
+        public void DeleteProject_IsOffWhileNoProjectIsListed()
+        {
+            Directory.CreateDirectory(Projects());
+            Start();
+            Answer("OK");
+            Click(Welcome(), "BTN_deleteProject");
+
+            Assert.Empty(_said);
+            Assert.True(Directory.Exists(Projects()));
+        }
+
+        [Fact]
+        public void DeleteProject_ThatIsAlreadyGoneSaysWhy()
+        {
+            Directory.CreateDirectory(Projects("alpha"));
+            Directory.CreateDirectory(Projects("beta"));
+            Start();
+            Directory.Delete(Projects("beta"));
+            Select("beta");
+            Answer("Yes", "OK");
+            Click(Welcome(), "BTN_deleteProject");
+
+            Assert.StartsWith("Could not delete project", _said.Last());
         }
 
         [Fact]

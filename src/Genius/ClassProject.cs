@@ -38,13 +38,14 @@ namespace Genius
 
                 if (imgPath != null && imgPath != "")
                 {
-                    using (FileStream fs = new FileStream(imgPath, FileMode.Open))
+                    using (FileStream fs = new FileStream(imgPath, FileMode.Open, FileAccess.Read))
                     {
                         Bitmap tempImage = new Bitmap(fs);
                         // GDI+ keeps reading from the stream a Bitmap was built from. The clone
                         // gives the screen its own copy, so the stream can close and the file
                         // stays unlocked. An empty or null imgPath leaves screenImage null.
                         this.screenImage = (Bitmap)tempImage.Clone();
+                        tempImage.Dispose();
                     }
                 }
                    
@@ -349,7 +350,7 @@ namespace Genius
 
             //Copy first the image with the _preview ending
             using (var fileStream = new FileStream(this.projectDir + this.projectName + "/Annotation/data/gen/" + screenImageName + ".jpg",
-                FileMode.Open))
+                FileMode.Open, FileAccess.Read))
             {
                 File.Copy(this.projectDir + this.projectName + "/Annotation/data/gen/" + screenImageName + ".jpg", this.projectDir + this.projectName + "/screens/" +
                     screenName + "/" + screenImageName + ".jpg");
@@ -358,17 +359,18 @@ namespace Genius
 
             //Copy the image without the preview ending
             using (var fileStream = new FileStream(this.projectDir + this.projectName + "/Annotation/data/gen/" + screenImageName.Substring(0, screenImageName.Length - 8) + ".jpg",
-               FileMode.Open))
+               FileMode.Open, FileAccess.Read))
             {
                 File.Copy(this.projectDir + this.projectName + "/Annotation/data/gen/" + screenImageName.Substring(0, screenImageName.Length - 8) + ".jpg", this.projectDir + this.projectName + "/screens/" + screenName + "/" +
                     screenImageName.Substring(0, screenImageName.Length - 8) + ".jpg");
             }            
 
             //Load the image into the data container
-            using (FileStream fs = new FileStream(this.projectDir + this.projectName + "/screens/" + screenName + "/" + screenImageName + ".jpg", FileMode.Open))
+            using (FileStream fs = new FileStream(this.projectDir + this.projectName + "/screens/" + screenName + "/" + screenImageName + ".jpg", FileMode.Open, FileAccess.Read))
             {
                 Bitmap tempImage = new Bitmap(fs);
                 newScreen.screenImage = (Bitmap)tempImage.Clone();
+                tempImage.Dispose();
             }
 
             //Create the roi's out of the XML
@@ -669,10 +671,11 @@ namespace Genius
                     temp.Sort(StringComparer.Ordinal);
 
                     //Load the image
-                    using (FileStream fs = new FileStream(temp[1], FileMode.Open))
+                    using (FileStream fs = new FileStream(temp[1], FileMode.Open, FileAccess.Read))
                     {
                         Bitmap tempImage = new Bitmap(fs);
                         newScreen.screenImage = (Bitmap)tempImage.Clone();
+                        tempImage.Dispose();
                     }
 
                     //Create each ROI out of the existing information
@@ -934,9 +937,13 @@ namespace Genius
                 {
                     if (this.screens[i].rois[j].rndID == rndID)
                     {
-                        // Names are not cleaned or checked for uniqueness here. Quotes are removed
-                        // later when the Lua is written.
+                        // The name is cleaned as in createScreen, because it is placed inside Lua
+                        // strings and Lua identifiers. It is not checked for uniqueness here.
                         this.screens[i].rois[j].roiName = ROIName;
+                        this.screens[i].rois[j].roiName = Regex.Replace(this.screens[i].rois[j].roiName, "\"", "");
+                        this.screens[i].rois[j].roiName = Regex.Replace(this.screens[i].rois[j].roiName, @"\s", "");
+                        this.screens[i].rois[j].roiName = Regex.Replace(this.screens[i].rois[j].roiName, @"\(", "_");
+                        this.screens[i].rois[j].roiName = Regex.Replace(this.screens[i].rois[j].roiName, @"\)", "");
                         return true;
                     }
                 }
@@ -1209,6 +1216,8 @@ namespace Genius
         {
             if (cameraToUpdate.deviceName != deviceName)
             {
+                // The camera's folder is named after it, so it moves with the new name.
+                Directory.Move(this.projectDir + this.projectName + "/interfaces/camera/" + cameraToUpdate.deviceName, this.projectDir + this.projectName + "/interfaces/camera/" + deviceName);
                 cameraToUpdate.deviceName = deviceName;
             }
 
@@ -1456,6 +1465,8 @@ namespace Genius
                 //Collect parameters for the device
                 for (int i = 0; i < this.cameras.Count; i++)
                 {
+                    // Each camera's deviceInit gets only its own start parameters.
+                    startParameters = "";
                     if (this.cameras[i].cameraParamsStartTCP.Count > 0)
                     {
                         for (int j = 0; j < this.cameras[i].cameraParamsStartTCP.Count; j++)
@@ -1476,6 +1487,10 @@ namespace Genius
 
                     if (this.cameras[i].cameraParamsTCP.Count > 0)
                     {
+                        // The block of an earlier camera is already trimmed, so it is joined to
+                        // this one with ", ".
+                        if (parameters != "")
+                            parameters = parameters + ", ";
                         for (int j = 0; j < this.cameras[i].cameraParamsTCP.Count; j++)
                         {
                             parameters = parameters + "\"" + this.cameras[i].cameraParamsTCP[j].ParaName + "=" + this.cameras[i].cameraParamsTCP[j].ParaValue + "\", ";
@@ -1609,7 +1624,8 @@ namespace Genius
                         if (!this.screens[i].rois[j].isViewport)
                         {
                             // A ROI with a parent passes the parent's rndID as the fourth
-                            // argument, found by name. A ROI without one passes -1.
+                            // argument, found by name among the ROIs of its own screen, since names
+                            // are unique only per screen. A ROI without one passes -1.
                             if (this.screens[i].rois[j].parentViewport != "None")
                             {
                                 scriptHandle = scriptHandle + "\t" + this.getLUAFunctionAsString(addROI, this.screens[i].rois[j].rndID.ToString(), "\"" + (this.screens[i].rois[j].roiName).Replace("\"", "")  + "\"",
@@ -1617,7 +1633,7 @@ namespace Genius
                                 this.screens[i].rois[j].points[1].X.ToString(CultureInfo.CreateSpecificCulture("en-EN")) + "," + this.screens[i].rois[j].points[1].Y.ToString(CultureInfo.CreateSpecificCulture("en-EN")) + "," +
                                 this.screens[i].rois[j].points[2].X.ToString(CultureInfo.CreateSpecificCulture("en-EN")) + "," + this.screens[i].rois[j].points[2].Y.ToString(CultureInfo.CreateSpecificCulture("en-EN")) + "," +
                                 this.screens[i].rois[j].points[3].X.ToString(CultureInfo.CreateSpecificCulture("en-EN")) + "," + this.screens[i].rois[j].points[3].Y.ToString(CultureInfo.CreateSpecificCulture("en-EN")) + "}",                                
-                                getRandomIDbyName(this.screens[i].rois[j].parentViewport).ToString()
+                                (this.screens[i].rois.Find(r => r.roiName == this.screens[i].rois[j].parentViewport)?.rndID ?? -1).ToString()
                                 ) + Environment.NewLine;
                             }
                             else
@@ -1641,7 +1657,8 @@ namespace Genius
             }
             catch (Exception ex)
             {
-                
+                // The callers show the error, so a failed build is not saved as the script.
+                throw;
             }
         }
 
@@ -1700,7 +1717,8 @@ namespace Genius
             }
             catch (Exception ex)
             {
-                
+                // The callers show the error, so a failed build is not saved as the script.
+                throw;
             }
         }
 

@@ -319,11 +319,9 @@ namespace Genius
                             json.Type = ClassTCPPacketTypeJSON.PacketTypeJSON.Message;
                             json.Message = Msg_FileName;
                             json.TranferIDStructure = rnd.Next(0, 500);
-                            // This resolves to the ClassTCPStructureJSON overload, which also
-                            // reframes the packet as JSON.
-                            SendPacketStreamtoServer(packetType, json, WaitContidtion);
-                            // ret is still false here, because the JSON path does not record the
-                            // send result.
+                            // Framed as JSON and sent as in the ClassTCPStructureJSON overload,
+                            // keeping the send result.
+                            ret = _classTCPGeniusClient.sendBytes(new ClassTCP_Helper().GetPacketStreamForSend(packetType, json), WaitContidtion);
                             return ret;
                         }
                         else if (packetType == ClassTCPPacketType.PacketType.FileTransfer)
@@ -575,10 +573,13 @@ namespace Genius
                         {
                             ClassTCPStructureJSON_TF_Devices ret = ClassTCPInterpreterClinet.Instance
                                 .GetDevices_ProcessCientJSON(recvJSON);
-                            // Unlike the other helpers, ret is used here without a null check; if
-                            // it throws, the exception escapes from the callback.
-                            DevicesParameterList = ret.ListDevicePara;
-                            return true;
+                            if (ret != null)
+                            {
+                                DevicesParameterList = ret.ListDevicePara;
+                                return true; //Finish Telegramm, Got Reponse 
+                            }
+
+                            return false;
                         }
 
                         return false;

@@ -267,13 +267,14 @@ namespace Genius
         public bool UpdateFileServerSetting(string FileNameXml)
         {
             bool success = false;
+            XmlWriter xmlWriter = null;
             try
             {
                 // File.Delete does not throw when the file is missing. If creating the new file
                 // fails after this, the old settings are already gone.
                 File.Delete(FileNameXml);
 
-                XmlWriter xmlWriter = XmlWriter.Create(FileNameXml);
+                xmlWriter = XmlWriter.Create(FileNameXml);
                
                 // Local time formatted with the current culture. It is stored for reference only,
                 // since LoadAllFileSettingsReadNode never reads UpdateTime.
@@ -286,7 +287,7 @@ namespace Genius
                 // on load.
                 xmlWriter.WriteElementString("ConfVersion",                      ClassServerSettings.Instance.ConfVersion.ToString());
                 // IP is a string. If it is null, ToString() throws, the error dialog is shown, and
-                // the file is left deleted or partly written.
+                // the file is left deleted or partly written, but closed by the finally below.
                 xmlWriter.WriteElementString("ip",                               ClassServerSettings.Instance.IP.ToString());
                 xmlWriter.WriteElementString("port",                             ClassServerSettings.Instance.Port.ToString());
                 xmlWriter.WriteElementString("extractstraight",                  ClassServerSettings.Instance.ExtractStraight.ToString());   
@@ -315,6 +316,7 @@ namespace Genius
                 success = true;
             }
             catch (Exception UpdateFileServerSettingException) { ClassWorkflowManagement.Instance.CallDialogErrorOK("Exception: ClassXML.UpdateFileServerSetting | " + UpdateFileServerSettingException); success = false; }
+            finally { if (xmlWriter != null) xmlWriter.Close(); }
             return success;
         }
 

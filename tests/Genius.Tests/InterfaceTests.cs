@@ -185,6 +185,19 @@ namespace Genius.Tests
         }
 
         [Fact]
+        public void RenamedCameraIsSavedAndLoadedUnderItsNewName()
+        {
+            ClassProject.CameraDevice camera = FormMain.project.createCamera("UVC", "cam0", "Cam");
+            FormMain.project.saveProject();
+            FormMain.project.updateCamera(camera, "UVC", "cam0", "Top");
+            FormMain.project.saveProject();
+
+            ClassProject loaded = new ClassProject(workDir + "/projects/");
+            Assert.True(loaded.loadProject("P"));
+            Assert.Equal(new[] { "Top" }, loaded.cameras.ConvertAll(c => c.deviceName));
+        }
+
+        [Fact]
         public void CameraViewStartsProgramAndStreamAndStopEndsBoth()
         {
             addCamera();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,6 +24,17 @@ namespace Genius.Tests
             project.cameras.Add(new ClassProject.CameraDevice { deviceType = "UVC", device = "video0", deviceName = "cam", cameraParamsStartTCP = new List<ClassTCPStructureJSON_TF_DevicesParameter>(), cameraParamsTCP = new List<ClassTCPStructureJSON_TF_DevicesParameter>() });
             project.interfaces.Add(new ClassProject.Interface { outputType = "Modbus", deviceName = "plc", parameters = new List<ClassProject.InterfaceParameter>() });
             return project;
+        }
+
+        // A screen with a viewport "View" (rndID firstId + 1) and a ROI "Key" (firstId + 2) in it.
+        private static void AddScreen(ClassProject project, int firstId)
+        {
+            PointF[] points = { new PointF(0, 0), new PointF(1, 0), new PointF(1, 1), new PointF(0, 1) };
+            ClassProject.ScreenData screen = new ClassProject.ScreenData { screenName = "S" + firstId, rois = new List<ClassProject.ROI>() };
+            screen.rois.Add(new ClassProject.ROI { roiName = "View", rndID = firstId + 1, isViewport = true, parentViewport = "None", points = points });
+            screen.rois.Add(new ClassProject.ROI { roiName = "Key", rndID = firstId + 2, parentViewport = "View", points = points });
+            project.screens.Add(screen);
+            Directory.CreateDirectory(project.projectDir + "p/screens/" + screen.screenName);
         }
 
         [Fact]
@@ -51,6 +63,49 @@ namespace Genius.Tests
             Assert.StartsWith("function opdra_destroy()", File.ReadAllText(scripts + "opdra_destroy.osf"));
             Assert.StartsWith("function opdra_event()", File.ReadAllText(scripts + "opdra_event.osf"));
             Directory.Delete(FormMain.project.projectDir, true);
+        }
+
+        [Fact]
+        public void InitScriptGivesEachCameraItsOwnStartParametersAndJoinsRunParameters()
+        {
+            ClassProject project = NewProject();
+            project.cameras[0].cameraParamsStartTCP.Add(new ClassTCPStructureJSON_TF_DevicesParameter { ParaName = "a", ParaValue = "1" });
+            project.cameras[0].cameraParamsTCP.Add(new ClassTCPStructureJSON_TF_DevicesParameter { ParaName = "gain", ParaValue = "5" });
+            project.createCamera("UVC", "video1", "cam2",
+                new List<ClassTCPStructureJSON_TF_DevicesParameter> { new ClassTCPStructureJSON_TF_DevicesParameter { ParaName = "b", ParaValue = "2" } },
+                new List<ClassTCPStructureJSON_TF_DevicesParameter> { new ClassTCPStructureJSON_TF_DevicesParameter { ParaName = "exposure", ParaValue = "7" } });
+
+            project.generateInitScript();
+
+            Assert.Contains("\tOpdra:deviceInit(\"UVC\", \"video1\", \"b=2\")", project.initScript);
+            Assert.Contains("\tOpdra:deviceSetParams(\"gain=5\", \"exposure=7\")", project.initScript);
+            Directory.Delete(project.projectDir, true);
+        }
+
+        [Fact]
+        public void InitScriptHangsRoiInTheViewportOfItsOwnScreen()
+        {
+            ClassProject project = NewProject();
+            AddScreen(project, 10);
+            AddScreen(project, 20);
+
+            project.generateInitScript();
+
+            Assert.Contains("\tOpdra:roiAdd(22, \"Key\", {0,0,1,0,1,1,0,1}, 21)", project.initScript);
+            Directory.Delete(project.projectDir, true);
+        }
+
+        [Fact]
+        public void TriggerScriptUsesTheCleanedNameOfARenamedRoi()
+        {
+            ClassProject project = NewProject();
+            AddScreen(project, 10);
+
+            project.setROIName(12, "Bolt head");
+            project.generateTriggerScript();
+
+            Assert.Contains("\troiBoltheadID = Opdra:roiNameToId(\"Bolthead\")", project.triggerScript);
+            Directory.Delete(project.projectDir, true);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using Genius;
 using Genius.TCP;
 using Server;
@@ -86,6 +87,15 @@ namespace Genius.Tests
                 Assert.Null(ClassWorkflowManagement.Instance.GetLUAFunctions());
                 Assert.InRange((DateTime.Now - start).TotalMilliseconds, 250, 5000);
             }
+        }
+
+        [Fact]
+        public void TextMessageOfMoreThan255CharactersIsReadWhole()
+        {
+            string text = new string('a', 300);
+            byte[] frame = new ClassTCPPacketStream { ProtocolVersion = 1, Data = Encoding.ASCII.GetBytes(text) }.Serialize();
+
+            Assert.Equal(text, new ClassTCP_Helper().ProcessMsg(frame));
         }
     }
 }

@@ -146,9 +146,9 @@ namespace Genius.TCP
 
 
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-
+                Debug.WriteLine(ex.StackTrace);
             }
         }
 

@@ -163,12 +163,12 @@ namespace Genius.TCP
         // Process Message
         public string ProcessMsg(byte[] DataBuffer)
         {
-            // Reads a single length byte, so at most 255 characters come back; the text starts at
+            // Reads the four length bytes at offset 6, as ProcessJSON does; the text starts at
             // offset 10.
             try
             {
                 //Number of bytes
-                int message_length = DataBuffer[6];
+                int message_length = BitConverter.ToInt32(DataBuffer, 6);
 
                 // Message
                 StringBuilder strbld = new StringBuilder();
@@ -308,9 +308,9 @@ namespace Genius.TCP
             {
                 // Msg
                 StringBuilder strbld = new StringBuilder();
-                // Unlike ProcessMsg, the length sits at offset 10 and the text starts at 14; one
-                // byte again caps it at 255.
-                int messageLength = DataBuffer[10];
+                // Unlike ProcessMsg, the four length bytes sit at offset 10 and the text starts at
+                // 14.
+                int messageLength = BitConverter.ToInt32(DataBuffer, 10);
 
                 {
                     for (int i = 0; i < messageLength; i++)
@@ -392,8 +392,9 @@ namespace Genius.TCP
                 }
                 return null;
             }
-            catch(Exception)
+            catch(Exception e)
             {
+                Debug.WriteLine("ClassTCP_Helper::_processServerCommad: Exception: {0}", e.ToString());
                 return null;
             }
 

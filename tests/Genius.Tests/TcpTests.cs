@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using Genius;
 using Genius.TCP;
@@ -141,6 +142,15 @@ namespace Genius.Tests
             Assert.False(Within5s(() => connection.send(new byte[1], (char)1, false)));
             client.stop();
             listener.Stop();
+        }
+
+        [Fact]
+        public void TextMessageOfMoreThan255CharactersIsReadWhole()
+        {
+            string text = new string('a', 300);
+            byte[] frame = new ClassTCPPacketStream { ProtocolVersion = 1, Data = Encoding.ASCII.GetBytes(text) }.Serialize();
+
+            Assert.Equal(text, new ClassTCP_Helper().ProcessMsg(frame));
         }
     }
 }

@@ -82,6 +82,8 @@ namespace Genius.Tests
                 TabControl tabs = Field<TabControl>(page, "tabControl_files");
                 FastColoredTextBox tb = (FastColoredTextBox)tabs.SelectedTab.Controls[0];
                 Assert.Equal("x = 1", tb.Text);
+                tb.Text = "x = 2";
+                Assert.Equal("a.lua*", tabs.SelectedTab.Text);
 
                 tb.Text = "x = 12";
                 Assert.Equal("a.lua*", tabs.SelectedTab.Text);
@@ -91,22 +93,6 @@ namespace Genius.Tests
 
                 Assert.Equal("x = 12", File.ReadAllText(file));
                 Assert.Equal(0, tabs.TabCount);
-            }
-        }
-
-        [Fact]
-        public void FilesPageMarksEditOfSameLength()
-        {
-            using (Form form = new Form { Size = new Size(1000, 700) })
-            {
-                UserControlFile page = new UserControlFile();
-                form.Controls.Add(page);
-                form.Show();
-                Call(page, "MenuItem_Click_OpenFile", new MenuItem { Name = file, Tag = "a.lua" }, EventArgs.Empty);
-                TabControl tabs = Field<TabControl>(page, "tabControl_files");
-
-                ((FastColoredTextBox)tabs.SelectedTab.Controls[0]).Text = "x = 2";
-                Assert.Equal("a.lua*", tabs.SelectedTab.Text);
             }
         }
 

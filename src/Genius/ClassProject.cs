@@ -939,11 +939,11 @@ namespace Genius
                     {
                         // The name is cleaned as in createScreen, because it is placed inside Lua
                         // strings and Lua identifiers. It is not checked for uniqueness here.
+                        ROIName = Regex.Replace(ROIName, "\"", "");
+                        ROIName = Regex.Replace(ROIName, @"\s", "");
+                        ROIName = Regex.Replace(ROIName, @"\(", "_");
+                        ROIName = Regex.Replace(ROIName, @"\)", "");
                         this.screens[i].rois[j].roiName = ROIName;
-                        this.screens[i].rois[j].roiName = Regex.Replace(this.screens[i].rois[j].roiName, "\"", "");
-                        this.screens[i].rois[j].roiName = Regex.Replace(this.screens[i].rois[j].roiName, @"\s", "");
-                        this.screens[i].rois[j].roiName = Regex.Replace(this.screens[i].rois[j].roiName, @"\(", "_");
-                        this.screens[i].rois[j].roiName = Regex.Replace(this.screens[i].rois[j].roiName, @"\)", "");
                         return true;
                     }
                 }

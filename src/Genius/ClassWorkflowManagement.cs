@@ -319,9 +319,9 @@ namespace Genius
                             json.Type = ClassTCPPacketTypeJSON.PacketTypeJSON.Message;
                             json.Message = Msg_FileName;
                             json.TranferIDStructure = rnd.Next(0, 500);
-                            // Framed as JSON and sent as in the ClassTCPStructureJSON overload,
-                            // keeping the send result.
-                            ret = _classTCPGeniusClient.sendBytes(new ClassTCP_Helper().GetPacketStreamForSend(packetType, json), WaitContidtion);
+                            // The ClassTCPStructureJSON overload frames it as JSON and returns
+                            // the send result.
+                            ret = SendPacketStreamtoServer(packetType, json, WaitContidtion);
                             return ret;
                         }
                         else if (packetType == ClassTCPPacketType.PacketType.FileTransfer)
@@ -368,14 +368,14 @@ namespace Genius
         }
 
 
-        public void SendPacketStreamtoServer(ClassTCPPacketType.PacketType packetType,
+        public bool SendPacketStreamtoServer(ClassTCPPacketType.PacketType packetType,
             ClassTCPStructureJSON JsonObj,
             Func<char, byte[], bool> WaitContidtion = null)
         {
             try
             {
-                // When there is no client or it is not connected, nothing is sent and the caller's
-                // result variable keeps its default.
+                // When there is no client or it is not connected, nothing is sent and false is
+                // returned; the request helpers' result variables keep their defaults.
                 if (_classTCPGeniusClient != null)
                     if (_classTCPGeniusClient.isConnected())
                     {
@@ -387,12 +387,13 @@ namespace Genius
                         // The wait condition goes to the client with the bytes; the request
                         // helpers above rely on it to pick their reply out of the incoming
                         // packets.
-                        _classTCPGeniusClient.sendBytes(PacketStream, WaitContidtion);
+                        return _classTCPGeniusClient.sendBytes(PacketStream, WaitContidtion);
                     }
             }
             catch (Exception)
             {
             }
+            return false;
         }
 
         public List<string> GetServerIOsList()

@@ -19,10 +19,9 @@ namespace Genius
     {
         private string _projectFolder = null;
         /// <summary>
-        /// Each instance keeps its own tab list and loaded-text length, like its own tabs.
+        /// Each instance keeps its own tab list, like its own tabs.
         /// </summary>
         private List<TabPage> _listTabs = new List<TabPage>();
-        private int _loadedText_Count = 0;
         private static TabControl _currentTap = null;
         private string _loadedText;
 
@@ -495,7 +494,6 @@ namespace Genius
             try
             {
                 FastColoredTextBox textBox = ((FastColoredTextBox)sender);
-                int tmpTextLenth = textBox.Text.Length;
 
                 // The editor is added straight into the TabPage in _genTapPage, so its Parent is
                 // the tab whose title carries the '*' dirty mark.
@@ -586,7 +584,6 @@ namespace Genius
                     }
                 }
                 _loadedText = ret;
-                _loadedText_Count = ret.Length;
                 return ret;
             }
             catch (Exception ex)

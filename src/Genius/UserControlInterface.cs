@@ -67,13 +67,12 @@ namespace Genius
                         // "Timer_1" becomes "Timer_2", and "A1_1" becomes "A1_2". A name whose
                         // last '_' is not followed by a number gets "_1" like any other.
                         name = name.Substring(0, name.LastIndexOf('_') + 1) + (a + 1).ToString();
-                        name = this.getIOName(name);
                     }
                     else
                     {
                         name += "_1";
-                        name = this.getIOName(name);
                     }
+                    name = this.getIOName(name);
                 }
             }
             return name;

@@ -431,14 +431,10 @@ namespace Genius
                 // the menu handler read the clicked node.
                 TV_luaFunctions.SelectedNode = e.Node;
                 // Level 0 holds the groups and level 1 the methods, so only method nodes get the
-                // menu. Each right click replaces the node's strip with a new one and disposes
-                // the old one.
-                if (e.Node.Level == 1)
+                // menu. A node gets its strip once: the tree may already be showing it for this
+                // click.
+                if (e.Node.Level == 1 && e.Node.ContextMenuStrip == null)
                 {
-                    if (e.Node.ContextMenuStrip != null)
-                    {
-                        e.Node.ContextMenuStrip.Dispose();
-                    }
                     ContextMenuStrip cms = new ContextMenuStrip();
                     cms.Items.Add("Add Function", null, new System.EventHandler(cmsOnClickAddFunction));
 
@@ -503,13 +499,13 @@ namespace Genius
             if (e.Button == MouseButtons.Right)
             {
                 TV_syntax.SelectedNode = e.Node;
-                if (e.Node.ContextMenuStrip != null)
+                // As for the functions, a node gets its strip once.
+                if (e.Node.ContextMenuStrip == null)
                 {
-                    e.Node.ContextMenuStrip.Dispose();
+                    ContextMenuStrip cms = new ContextMenuStrip();
+                    cms.Items.Add("Add Syntax", null, new System.EventHandler(cmsOnClickAddSyntax));
+                    e.Node.ContextMenuStrip = cms;
                 }
-                ContextMenuStrip cms = new ContextMenuStrip();
-                cms.Items.Add("Add Syntax", null, new System.EventHandler(cmsOnClickAddSyntax));
-                e.Node.ContextMenuStrip = cms;
             }
         }
 

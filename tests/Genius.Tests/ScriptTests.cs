@@ -177,7 +177,7 @@ namespace Genius.Tests
         }
 
         [Fact]
-        public void AddFunctionInsertsTheTypedCallAtTheCaret()
+        public void AddFunctionAndAddSyntaxInsertAtTheCaret()
         {
             FormMain.project = NewProject();
             using (LoopbackServer server = new LoopbackServer())
@@ -192,7 +192,14 @@ namespace Genius.Tests
                 TreeView tree = EditorTests.Field<TreeView>(page, "TV_luaFunctions");
                 FastColoredTextBox tb = EditorTests.Field<FastColoredTextBox>(page, "TB_scriptPage_script");
                 EditorTests.PumpUntil(() => tree.Nodes.Count > 0 && tb.Text.StartsWith("function"));
-                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                // Under Mono the tree shows the strip that the node had before the click, so a
+                // second right click must leave the first one usable.
+                TreeNodeMouseClickEventArgs right = new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes[0], MouseButtons.Right, 1, 0, 0);
+                EditorTests.Call(page, "TV_luaFunctions_NodeMouseClick", tree, right);
+                ContextMenuStrip menu = right.Node.ContextMenuStrip;
+                EditorTests.Call(page, "TV_luaFunctions_NodeMouseClick", tree, right);
+                Assert.Same(menu, right.Node.ContextMenuStrip);
+                Assert.False(menu.IsDisposed);
                 tb.SelectionStart = tb.Text.IndexOf("\tOpdra:deviceOpen");
                 EditorTests.AnswerDialog(f => f is FormAddScriptFunction, f =>
                 {
@@ -201,10 +208,19 @@ namespace Genius.Tests
                     boxes[1].Text = "5";
                     f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
                 });
-                EditorTests.Call(page, "cmsOnClickAddFunction", null, EventArgs.Empty);
+                menu.Items[0].PerformClick();
 
                 Assert.Contains("Opdra:deviceSetParams(\"gain\", 5)\tOpdra:deviceOpen()", tb.Text);
                 Assert.Equal(tb.Text, FormMain.project.initScript);
+
+                TreeView syntax = EditorTests.Field<TreeView>(page, "TV_syntax");
+                right = new TreeNodeMouseClickEventArgs(syntax.Nodes.Cast<TreeNode>().First(n => n.Text == "If"), MouseButtons.Right, 1, 0, 0);
+                EditorTests.Call(page, "TV_syntax_NodeMouseClick", syntax, right);
+                menu = right.Node.ContextMenuStrip;
+                EditorTests.Call(page, "TV_syntax_NodeMouseClick", syntax, right);
+                tb.SelectionStart = tb.Text.IndexOf("\tOpdra:deviceOpen");
+                menu.Items[0].PerformClick();
+                Assert.Contains("if CONDITION then" + Environment.NewLine + Environment.NewLine + "\tend\tOpdra:deviceOpen()", tb.Text);
             }
             Directory.Delete(FormMain.project.projectDir, true);
         }

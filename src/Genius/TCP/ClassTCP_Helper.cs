@@ -349,7 +349,7 @@ namespace Genius.TCP
 
         /// <summary>
         /// Types the payload of a server command by ServerCommand; commands without a payload give
-        /// null.
+        /// null, and a payload that fails to read throws.
         /// </summary>
         public object _processServerCommad(ClassTCPStructureJSON classJsonResult)
         {
@@ -394,8 +394,10 @@ namespace Genius.TCP
             }
             catch(Exception e)
             {
+                // Rethrown so that ProcessJSON gives null, as for any other payload that fails to
+                // read, instead of a command with an empty payload.
                 Debug.WriteLine("ClassTCP_Helper::_processServerCommad: Exception: {0}", e.ToString());
-                return null;
+                throw;
             }
 
 

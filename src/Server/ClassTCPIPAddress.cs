@@ -25,9 +25,9 @@ namespace Server
                 string addrVisible = this.address.ToString();
                 // For an IPv4 text everything from the first colon on is dropped; an IPv6 text is
                 // kept whole.
-                int idxDot = addrVisible.IndexOf(":");
-                if (idxDot >= 0 && this.address.AddressFamily == AddressFamily.InterNetwork)
-                    addrVisible = addrVisible.Substring(0, idxDot);
+                int idxColon = addrVisible.IndexOf(":");
+                if (idxColon >= 0 && this.address.AddressFamily == AddressFamily.InterNetwork)
+                    addrVisible = addrVisible.Substring(0, idxColon);
                 return (addrVisible);
             }
             else

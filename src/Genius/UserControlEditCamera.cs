@@ -99,7 +99,7 @@ namespace Genius
                         // A stream that did not start gets no parameters, and the page goes back to
                         // its stopped state.
                         bool init = ClassWorkflowManagement.Instance.StreamInitAndStart(devType, device, Properties.Settings.Default["annotation_stream_ip"].ToString(), 5000,FormMain.project.cameras[0].cameraParamsStartTCP);
-                        Console.WriteLine("Open_Click: initandstart:" + init.ToString()); ;
+                        Console.WriteLine("Open_Click: initandstart:" + init.ToString());
                         if (!init)
                         {
                             this.Invoke(new Action(() =>

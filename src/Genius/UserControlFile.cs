@@ -104,15 +104,15 @@ namespace Genius
         {
             try
             {
-                using (var fbd = new OpenFileDialog())
+                using (var openFileDialog = new OpenFileDialog())
                 {
-                    if (fbd.ShowDialog() == DialogResult.OK)
+                    if (openFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         //=====================
                         string currentDir = ((MenuItem)sender).Name;
                         //======================
                         //============================
-                        string slected_filesName_String = fbd.FileName;
+                        string slected_filesName_String = openFileDialog.FileName;
                         // File.Copy does not overwrite. If the name already exists in the folder
                         // it throws, the error dialog shows, and the tree is not reloaded.
                         File.Copy(slected_filesName_String, Path.Combine(currentDir, Path.GetFileName(slected_filesName_String)));
@@ -261,7 +261,7 @@ namespace Genius
                             menuItem2.Click += MenuItem_Click_Delet;
 
                             e.Node.ContextMenu = m;
-                            e.Node.ContextMenu.Show((Control)this.treeView1, e.Location);
+                            e.Node.ContextMenu.Show(this.treeView1, e.Location);
                         }
                         else
                         {
@@ -299,7 +299,7 @@ namespace Genius
                             }
 
                             e.Node.ContextMenu = m;
-                            e.Node.ContextMenu.Show((Control)this.treeView1, e.Location);
+                            e.Node.ContextMenu.Show(this.treeView1, e.Location);
                         }
                     }
                 }
@@ -506,8 +506,7 @@ namespace Genius
                     // also one that leaves the text as long as before.
                     if (tp.Text.IndexOf('*') <= 0)
                     {
-                        string tmp = (tp.Text + "*");
-                        tp.Text = tmp;
+                        tp.Text = tp.Text + "*";
                     }
                 }
             }
@@ -683,19 +682,18 @@ namespace Genius
                 Image icon = Properties.Resources.entfernen;
                 Image img = new Bitmap(icon, 10, 10);
                 icon.Dispose();
-                Rectangle hRect = e.Bounds;
-                hRect = tabControl_files.GetTabRect(e.Index);
+                Rectangle hRect = tabControl_files.GetTabRect(e.Index);
                 hRect.Offset(2, 2);
                 Brush back = new SolidBrush(Color.Black);
                 Font f = this.Font;
                 string strTitle = tabControl_files.TabPages[e.Index].Text;
                 e.Graphics.DrawString(strTitle, f, back, new PointF(hRect.X, hRect.Y));
                 //===========================
-                int img_x = tabControl_files.GetTabRect(e.Index).Width;
+                int tabWidth = tabControl_files.GetTabRect(e.Index).Width;
                 // The icon's x is the tab's left edge plus 2 plus the width minus
                 // _imageLocation.X. Its y is a fixed 4 and does not follow the tab. A tab at X=0
                 // and 100 wide draws the icon at x=82.
-                e.Graphics.DrawImage(img, new Point((hRect.X + (img_x - _imageLocation.X)), _imageLocation.Y));
+                e.Graphics.DrawImage(img, new Point((hRect.X + (tabWidth - _imageLocation.X)), _imageLocation.Y));
                 img.Dispose();
                 back.Dispose();
             }
@@ -711,17 +709,17 @@ namespace Genius
             {
                 TabControl tabControl = (TabControl)sender;
                 Point p = e.Location;
-                int _tabWidth = 0;
+                int closeBoxOffsetX = 0;
                 // With no pages there is no selected index to measure, so clicks are ignored.
                 if (tabControl.HasChildren)
                 {
                     // The hit box starts _imgHitArea.X before the tab's right edge and is 16 by
                     // 16. A tab at X=0 and 100 wide gives a box from x=80 to 96, which covers the
                     // icon drawn at 82 to 92.
-                    _tabWidth = tabControl_files.GetTabRect(tabControl.SelectedIndex).Width - (_imgHitArea.X);
+                    closeBoxOffsetX = tabControl_files.GetTabRect(tabControl.SelectedIndex).Width - (_imgHitArea.X);
                     // Select close button
                     Rectangle r = tabControl_files.GetTabRect(tabControl.SelectedIndex);
-                    r.Offset(_tabWidth, _imgHitArea.Y);
+                    r.Offset(closeBoxOffsetX, _imgHitArea.Y);
                     r.Width = 16;
                     r.Height = 16;
                     // Check if point is in rectangle
@@ -741,10 +739,8 @@ namespace Genius
                             // drops the edits. The tab closes either way.
                             if (dialogResult == DialogResult.Yes)
                             {
-                                string text = tb.Text;
-
                                 // File.WriteAllText writes UTF-8 without a byte order mark.
-                                File.WriteAllText(path, text);
+                                File.WriteAllText(path, tb.Text);
                             }
                         }
                         // Remove the page from both lists so _listTabs keeps mirroring the open

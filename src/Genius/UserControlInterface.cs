@@ -61,12 +61,12 @@ namespace Genius
             {
                 if (FormMain.project.interfaces[i].deviceName == name)
                 {
-                    if (name.Contains('_') && int.TryParse(name.Substring(name.LastIndexOf('_') + 1), out int a))
+                    if (name.Contains('_') && int.TryParse(name.Substring(name.LastIndexOf('_') + 1), out int counter))
                     {
                         // The number after the last '_' is the counter, and only it is raised.
                         // "Timer_1" becomes "Timer_2", and "A1_1" becomes "A1_2". A name whose
                         // last '_' is not followed by a number gets "_1" like any other.
-                        name = name.Substring(0, name.LastIndexOf('_') + 1) + (a + 1).ToString();
+                        name = name.Substring(0, name.LastIndexOf('_') + 1) + (counter + 1).ToString();
                     }
                     else
                     {
@@ -372,8 +372,8 @@ namespace Genius
                         if (ioTypes.Count > 0)
                         {
                             // Invoke blocks until the delegate has run, so the shared loop
-                            // variable i is read by the closure before it is incremented below.
-                            for (int i = 0; i < ioTypes.Count;)
+                            // variable i is read by the closure before the loop increments it.
+                            for (int i = 0; i < ioTypes.Count; i++)
                             {
                                 if (CB_IOTypes.InvokeRequired)
                                 {
@@ -386,8 +386,6 @@ namespace Genius
                                 {
                                     CB_IOTypes.Items.Add(ioTypes[i]);
                                 }
-                                int num = i;
-                                i = num + 1;
                             }
                         }
                     }

@@ -516,10 +516,10 @@ namespace Genius
             
             string addedString = "";
 
-            string node = TV_syntax.SelectedNode.Text;
+            string syntaxName = TV_syntax.SelectedNode.Text;
             // A node text not listed here inserts an empty string, so the script is reset to the
             // same text.
-            switch (node)
+            switch (syntaxName)
             {
                 case "If":
                     // CONDITION, FUNCTIONNAME and VALUE are left in the text for the user to

@@ -61,13 +61,12 @@ namespace Genius
         {
             try
             {
-                bool validIP = false;
+                bool validIP = true;
                 // Directory and file name are written to the in-memory settings before the address
                 // check. If the address is blank they stay changed for this session but are not
                 // persisted.
                 Properties.Settings.Default["annotation_dir"] = this.TB_annotationWorkingDir.Text;
                 Properties.Settings.Default["annotation_filename"] = this.TB_annotationFileName.Text;
-                validIP = true;
 
                 if (this.CB_annotationStreamIP.Text != string.Empty && this.CB_annotationStreamIP.Text.Contains("/"))
                 {

@@ -46,8 +46,7 @@ namespace Genius
         {
             try
             {
-                bool doSave = false;
-                doSave = true;
+                bool doSave = true;
 
                 //check tb_general_serverPort for letters
                 if (!Regex.IsMatch(TB_general_serverPort.Text, "^[0-9]+$"))

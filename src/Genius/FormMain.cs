@@ -627,21 +627,21 @@ namespace Genius
             Button selectedMenu = sender as Button;
             toggleButton(this.PNL_barLeftSubMenu, (Button)sender);
             LBL_headline.Text = "Camera: " + selectedMenu.Text;
-            UserControlEditCamera addCamera = new UserControlEditCamera();
+            UserControlEditCamera editCamera = new UserControlEditCamera();
 
             for (int i = 0; i < project.cameras.Count; i++)
             {
                 if (project.cameras[i].deviceName == selectedMenu.Text)
                 {
-                    addCamera.setCamera(project.cameras[i]);
+                    editCamera.setCamera(project.cameras[i]);
 
                 }
             }
 
             PNL_mainView.Controls.Clear();
-            PNL_mainView.Controls.Add(addCamera);
-            addCamera.Dock = DockStyle.Fill;
-            addCamera.Show();
+            PNL_mainView.Controls.Add(editCamera);
+            editCamera.Dock = DockStyle.Fill;
+            editCamera.Show();
         }
 
         private void showEditOutputUC(object sender, EventArgs e)
@@ -652,21 +652,21 @@ namespace Genius
             Button selectedMenu = sender as Button;
             this.toggleButton(this.PNL_barLeftSubMenu, selectedMenu);
             LBL_headline.Text = "Interface: " + selectedMenu.Text;
-            UserControlEditIO AddUserControl = new UserControlEditIO();
+            UserControlEditIO editInterface = new UserControlEditIO();
 
             for (int i = 0; i < project.interfaces.Count; i++)
             {
                 if (project.interfaces[i].deviceName == selectedMenu.Text)
                 {
-                    AddUserControl.setInterface(project.interfaces[i]);
+                    editInterface.setInterface(project.interfaces[i]);
                     
                 }
             }
 
             this.PNL_mainView.Controls.Clear();
-            this.PNL_mainView.Controls.Add(AddUserControl);
-            AddUserControl.Dock = DockStyle.Fill;
-            AddUserControl.Show();
+            this.PNL_mainView.Controls.Add(editInterface);
+            editInterface.Dock = DockStyle.Fill;
+            editInterface.Show();
         }
 
         private void BTN_mainMenu_interface_Click(object sender, EventArgs e)
@@ -1055,13 +1055,13 @@ namespace Genius
 
             }
 
-            UserControlWelcomePage settingsControl = new UserControlWelcomePage();
-            settingsControl.Tag = "welcome_page";
-            settingsControl.setMainRef(this);
-            settingsControl.setHeadline(LBL_barTop_name);
-            settingsControl.setMainManu(this.PNL_barLeftMenu);
+            UserControlWelcomePage welcomePage = new UserControlWelcomePage();
+            welcomePage.Tag = "welcome_page";
+            welcomePage.setMainRef(this);
+            welcomePage.setHeadline(LBL_barTop_name);
+            welcomePage.setMainManu(this.PNL_barLeftMenu);
 
-            this.setNewUserControl(settingsControl);
+            this.setNewUserControl(welcomePage);
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -1076,13 +1076,13 @@ namespace Genius
                     PNL_barLeftSubMenu.Controls.Clear();
                     this.PNL_mainView.Controls.Clear();
 
-                    UserControlWelcomePage settingsControl = new UserControlWelcomePage();
-                    settingsControl.Tag = "welcome_page";
-                    settingsControl.setMainRef(this);
-                    settingsControl.setHeadline(LBL_barTop_name);
-                    settingsControl.setMainManu(this.PNL_barLeftMenu);
+                    UserControlWelcomePage welcomePage = new UserControlWelcomePage();
+                    welcomePage.Tag = "welcome_page";
+                    welcomePage.setMainRef(this);
+                    welcomePage.setHeadline(LBL_barTop_name);
+                    welcomePage.setMainManu(this.PNL_barLeftMenu);
 
-                    setNewUserControl(settingsControl);
+                    setNewUserControl(welcomePage);
                     LBL_headline.Text = "";
                     LBL_barTop_name.Text = "No project loaded";
 
@@ -1103,13 +1103,13 @@ namespace Genius
             }
             else
             {
-                UserControlWelcomePage settingsControl = new UserControlWelcomePage();
-                settingsControl.Tag = "welcome_page";
-                settingsControl.setMainRef(this);
-                settingsControl.setHeadline(LBL_barTop_name);
-                settingsControl.setMainManu(this.PNL_barLeftMenu);
+                UserControlWelcomePage welcomePage = new UserControlWelcomePage();
+                welcomePage.Tag = "welcome_page";
+                welcomePage.setMainRef(this);
+                welcomePage.setHeadline(LBL_barTop_name);
+                welcomePage.setMainManu(this.PNL_barLeftMenu);
                 
-                this.setNewUserControl(settingsControl);
+                this.setNewUserControl(welcomePage);
                 LBL_headline.Text = "";
                 LBL_barTop_name.Text = "No project loaded";
             }
@@ -1183,13 +1183,13 @@ namespace Genius
                 // OPF_<project name>.zip, for a project "Line3" OPF_Line3.zip, overwriting any
                 // file of that name, and the zip at p is then deleted. Cancelling the folder
                 // dialog exports nothing.
-                string p = ClassWorkflowManagement.Instance.MakeZip(project_source);
+                string zipPath = ClassWorkflowManagement.Instance.MakeZip(project_source);
                 string target = folderBrowserDialog1.SelectedPath + "/OPF_" + project.projectName + ".zip";
 
-                if (!String.IsNullOrEmpty(p))
+                if (!String.IsNullOrEmpty(zipPath))
                 {
-                    System.IO.File.Copy(p,target,true);
-                    System.IO.File.Delete(p);
+                    System.IO.File.Copy(zipPath,target,true);
+                    System.IO.File.Delete(zipPath);
                     MessageBox.Show("Export succesfull!");
                     return;
 
@@ -1206,8 +1206,8 @@ namespace Genius
             LBL_headline.Text = "Server Settings";
             PNL_barLeftSubMenu.Visible = false;
             this.PNL_mainView.Controls.Clear();
-            UserControlSettingsServer scriptControl = new UserControlSettingsServer();
-            PNL_mainView.Controls.Add(scriptControl);
+            UserControlSettingsServer serverSettingsControl = new UserControlSettingsServer();
+            PNL_mainView.Controls.Add(serverSettingsControl);
           
         }
 
@@ -1227,8 +1227,7 @@ namespace Genius
         {
             try
             {
-                string TI_Folder = Genius.Properties.Settings.Default.working_dir;
-                Process.Start("explorer.exe", TI_Folder);
+                Process.Start("explorer.exe", Genius.Properties.Settings.Default.working_dir);
             }
             catch { }
         }
@@ -1242,9 +1241,9 @@ namespace Genius
             this.PNL_barLeftSubMenu.Controls.Clear();
             this.PNL_mainView.Controls.Clear();
 
-            UserControlFile scriptControl = new UserControlFile();
+            UserControlFile fileControl = new UserControlFile();
             this.LBL_headline.Text = "Files: managed";
-            this.setNewUserControl(scriptControl);
+            this.setNewUserControl(fileControl);
         }
     }
 }

@@ -40,17 +40,17 @@ namespace Genius
 				bool upload_ok = false;
 				// Stays true only when checkInterface passes; the licence copy, zip and upload
 				// below run only in that case.
-				bool missing_io = true;
+				bool interfaceSet = true;
 				if (!FormMain.project.checkInterface())
 				{
 					ClassWorkflowManagement.Instance.CallDialogWarningOK("Please set under Interface an Input / Output, otherwise the server won´t be able to reade any data");
-					missing_io = false;
+					interfaceSet = false;
 				}
 
 				//generate MAIN.OSF Script NEW
 
 				FormMain.project.createMainScript();
-				if (missing_io)
+				if (interfaceSet)
 				{
 					// E.g. working_dir "C:\w" and key_xmlFile "k.xml" give "C:\w\licence\k.xml",
 					// which is copied into the project's "licence\" subfolder.

@@ -5,8 +5,8 @@ namespace Genius
         public static void importProject(string importPath, string exportPath)
         {
             // The zip archive at importPath is unpacked into the folder at exportPath.
-            ClassZIP _instance = new ClassZIP();
-            _instance.ExtractTo(importPath, exportPath);
+            ClassZIP zip = new ClassZIP();
+            zip.ExtractTo(importPath, exportPath);
         }
     }
 }

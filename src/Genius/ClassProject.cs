@@ -682,7 +682,7 @@ namespace Genius
                     newScreen.rois = new List<ROI>();
 
                     //Get the number of available marks
-                    int markCount = (int)(documentHandle.GetElementsByTagName("marks").Item(0).ChildNodes.Count);
+                    int markCount = documentHandle.GetElementsByTagName("marks").Item(0).ChildNodes.Count;
 
                     //Create ROI classes out of each mark
                     for (int j = 0; j < markCount; j++)
@@ -893,8 +893,6 @@ namespace Genius
         private PointF[] convertCordsToRelative(PointF[] absCords, int width, int height)
         {
             PointF[] relCords = new PointF[absCords.Length];
-
-            CultureInfo culture = CultureInfo.InvariantCulture;
 
             //Convert each point
             for (int i = 0; i < relCords.Length; i++)
@@ -1854,8 +1852,7 @@ namespace Genius
                 using (StreamWriter sw = System.IO.File.CreateText(this.projectDir + this.projectName + "/scripts/opdra_main.osf"))
                 {
                     // The combined script is what getScriptPath points to.
-                    string temp = this.initScript + Environment.NewLine + Environment.NewLine + this.triggerScript + Environment.NewLine + Environment.NewLine + this.destroyScript + Environment.NewLine + Environment.NewLine + this.eventScript;
-                    sw.Write(temp);
+                    sw.Write(this.initScript + Environment.NewLine + Environment.NewLine + this.triggerScript + Environment.NewLine + Environment.NewLine + this.destroyScript + Environment.NewLine + Environment.NewLine + this.eventScript);
                     // Returns true only after the file is written. Empty script text returns false
                     // without touching the file.
                     return true;

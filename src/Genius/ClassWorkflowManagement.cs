@@ -410,13 +410,11 @@ namespace Genius
                 classJSONStructureTCP_GetIOs.ServerCommand = ClassTCPPacketTypeServerCommands.ServerCommands.GetIOs;
                 // Next(0, 500) excludes the upper bound, so the ID lies between 0 and 499.
                 classJSONStructureTCP_GetIOs.TranferIDStructure = rnd.Next(0, 500);
-                // The callback receives the packet type as a char and compares it with the number
-                // 1, so it matches the character with code 1, not the digit '1'. Returning true
-                // marks the reply as found. Returning false lets other packets pass and keeps
-                // waiting.
+                // The callback receives the packet type as a char. Returning true marks the reply
+                // as found. Returning false lets other packets pass and keeps waiting.
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -463,7 +461,7 @@ namespace Genius
                 classJSONStructureTCP_GetAvailableDeviceTypes.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -512,7 +510,7 @@ namespace Genius
                 classJSONStructureTCP_GetConnectedDevice.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -564,7 +562,7 @@ namespace Genius
                 classJSONStructureTCP_DeviceParameterGet.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -620,7 +618,7 @@ namespace Genius
                 classJSONStructureTCP_DeviceParameterSet.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -673,7 +671,7 @@ namespace Genius
                 classJSONStructureTCP_DeviceParameterStartGet.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -730,7 +728,7 @@ namespace Genius
                 classJSONStructureTCP_StreamInit.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -800,7 +798,7 @@ namespace Genius
                 classJSONStructureTCP_StreamInit.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -849,7 +847,7 @@ namespace Genius
                 classJSONStructureTCP_StreamStart.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -894,28 +892,28 @@ namespace Genius
             {
                 bool StreamInitAndStartOK = false;
                 Random rnd = new Random((int) DateTime.Now.Ticks);
-                ClassTCPStructureJSON classJSONStructureTCP_StreamInit = new ClassTCPStructureJSON();
-                classJSONStructureTCP_StreamInit.Type = ClassTCPPacketTypeJSON.PacketTypeJSON.StreamInitAndStart;
-                classJSONStructureTCP_StreamInit.TranferJSONObj = new ClassTCPStructureJSON_TF_Devices();
-                ((ClassTCPStructureJSON_TF_Devices) classJSONStructureTCP_StreamInit.TranferJSONObj).DeviceType =
+                ClassTCPStructureJSON classJSONStructureTCP_StreamInitAndStart = new ClassTCPStructureJSON();
+                classJSONStructureTCP_StreamInitAndStart.Type = ClassTCPPacketTypeJSON.PacketTypeJSON.StreamInitAndStart;
+                classJSONStructureTCP_StreamInitAndStart.TranferJSONObj = new ClassTCPStructureJSON_TF_Devices();
+                ((ClassTCPStructureJSON_TF_Devices) classJSONStructureTCP_StreamInitAndStart.TranferJSONObj).DeviceType =
                     DevType;
-                ((ClassTCPStructureJSON_TF_Devices) classJSONStructureTCP_StreamInit.TranferJSONObj)
+                ((ClassTCPStructureJSON_TF_Devices) classJSONStructureTCP_StreamInitAndStart.TranferJSONObj)
                     .DeviceConnected = DevConnected;
-                ((ClassTCPStructureJSON_TF_Devices) classJSONStructureTCP_StreamInit.TranferJSONObj)
+                ((ClassTCPStructureJSON_TF_Devices) classJSONStructureTCP_StreamInitAndStart.TranferJSONObj)
                         .MulticastAddress =
                     MulticastAddress;
-                ((ClassTCPStructureJSON_TF_Devices) classJSONStructureTCP_StreamInit.TranferJSONObj).Port = Port;
-                ((ClassTCPStructureJSON_TF_Devices) classJSONStructureTCP_StreamInit.TranferJSONObj)
+                ((ClassTCPStructureJSON_TF_Devices) classJSONStructureTCP_StreamInitAndStart.TranferJSONObj).Port = Port;
+                ((ClassTCPStructureJSON_TF_Devices) classJSONStructureTCP_StreamInitAndStart.TranferJSONObj)
                     .ListDevicePara = DevParameter;
-                classJSONStructureTCP_StreamInit.TranferIDStructure = rnd.Next(0, 500);
+                classJSONStructureTCP_StreamInitAndStart.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
                         //If Packet Id Structure is the same
-                        if (recvJSON.TranferIDStructure == classJSONStructureTCP_StreamInit.TranferIDStructure)
+                        if (recvJSON.TranferIDStructure == classJSONStructureTCP_StreamInitAndStart.TranferIDStructure)
                         {
                             ClassTCPStructureJSON_TF_Devices ret = ClassTCPInterpreterClinet.Instance
                                 .GetDevices_ProcessCientJSON(recvJSON);
@@ -933,7 +931,7 @@ namespace Genius
                     else
                         return false;
                 };
-                SendPacketStreamtoServer(ClassTCPPacketType.PacketType.JSON, classJSONStructureTCP_StreamInit,
+                SendPacketStreamtoServer(ClassTCPPacketType.PacketType.JSON, classJSONStructureTCP_StreamInitAndStart,
                     func);
                 //Result
                 return StreamInitAndStartOK;
@@ -962,7 +960,7 @@ namespace Genius
                 classJSONStructureTCP_StreamStopAndDestroy.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -1010,7 +1008,7 @@ namespace Genius
                 classJSONStructureTCP_StreamStop.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -1058,7 +1056,7 @@ namespace Genius
                 classJSONStructureTCP_StreamDestroy.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -1108,7 +1106,7 @@ namespace Genius
                 classJSONStructureTCP_StreamIsSarted.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -1155,7 +1153,7 @@ namespace Genius
                 classJSONStructureTCP_IOSingle.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -1202,7 +1200,7 @@ namespace Genius
                 classJSONStructureTCP_ScriptDestroy.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -1245,7 +1243,7 @@ namespace Genius
                 classJSONStructureTCP_ScriptDeletFiles.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
@@ -1279,20 +1277,20 @@ namespace Genius
             {
                 bool ret = false;
                 Random rnd = new Random((int) DateTime.Now.Ticks);
-                ClassTCPStructureJSON classJSONStructureTCP_ScriptDeletFiles = new ClassTCPStructureJSON();
-                classJSONStructureTCP_ScriptDeletFiles.Type = ClassTCPPacketTypeJSON.PacketTypeJSON.CommandServer;
-                classJSONStructureTCP_ScriptDeletFiles.ServerCommand =
+                ClassTCPStructureJSON classJSONStructureTCP_ProjectDelet = new ClassTCPStructureJSON();
+                classJSONStructureTCP_ProjectDelet.Type = ClassTCPPacketTypeJSON.PacketTypeJSON.CommandServer;
+                classJSONStructureTCP_ProjectDelet.ServerCommand =
                     ClassTCPPacketTypeServerCommands.ServerCommands.ProjectDelet;
-                classJSONStructureTCP_ScriptDeletFiles.TranferIDStructure = rnd.Next(0, 500);
+                classJSONStructureTCP_ProjectDelet.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);
                         //If Packet Id Structure is the same
                         if (recvJSON.TranferIDStructure ==
-                            classJSONStructureTCP_ScriptDeletFiles.TranferIDStructure)
+                            classJSONStructureTCP_ProjectDelet.TranferIDStructure)
                         {
                             ret = recvJSON.SimpleStatus;
                             return true; //Finish Telegramm, Got Reponse 
@@ -1303,7 +1301,7 @@ namespace Genius
                     else
                         return false;
                 };
-                SendPacketStreamtoServer(ClassTCPPacketType.PacketType.JSON, classJSONStructureTCP_ScriptDeletFiles,
+                SendPacketStreamtoServer(ClassTCPPacketType.PacketType.JSON, classJSONStructureTCP_ProjectDelet,
                     func);
                 //Result
                 return ret;
@@ -1328,7 +1326,7 @@ namespace Genius
                 classJSONStructureTCP_GetLUAFunctions.TranferIDStructure = rnd.Next(0, 500);
                 Func<char, byte[], bool> func = (Type, Msg) =>
                 {
-                    if (Type == 1) //Packet Type JSON message arrived
+                    if (Type == (char)ClassTCPPacketType.PacketType.JSON) //Packet Type JSON message arrived
                     {
                         ClassTCP_Helper _classTCP_Helper = new ClassTCP_Helper();
                         ClassTCPStructureJSON recvJSON = _classTCP_Helper.ProcessJSON(Msg);

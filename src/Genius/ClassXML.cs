@@ -256,7 +256,7 @@ namespace Genius
 
                 return true;
             }
-            catch (Exception InitExceptionSplashFormXMLFile)   {ClassWorkflowManagement.Instance.CallDialogErrorOK("Exception: ClassXML.LoadAllFileSettingsReadNode | " + InitExceptionSplashFormXMLFile); return false;}
+            catch (Exception LoadAllFileSettingsReadNodeException)   {ClassWorkflowManagement.Instance.CallDialogErrorOK("Exception: ClassXML.LoadAllFileSettingsReadNode | " + LoadAllFileSettingsReadNodeException); return false;}
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace Genius
     public class Fila
     {
         const int MAX = 50;
-        String[] FilaCores = new String[50];
+        String[] FilaCores = new String[MAX];
 
         int Primeiro = 0;
         int Fim = 0;
